@@ -303,8 +303,9 @@ namespace libMpSDK
             ArrayList arryRx = new ArrayList();
 
             m_objPort.ReadTimeout = i32WaitingTimeout;
-            // As in RS232_DataReceived, the loop ends only on a read timeout or error.
-            while (m_objPort.ReceivedBytesThreshold > 0)
+            // As in RS232_DataReceived, the loop ends only on a read timeout or error. The
+            // threshold is not read here because Mono's SerialPort does not implement it.
+            while (true)
             {
                 m_objPort.ReadTimeout = 500;
                 try

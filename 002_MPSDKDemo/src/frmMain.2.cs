@@ -5,11 +5,6 @@ namespace MP_SDK_Demo
 {
     public partial class frmMain : Form
     {
-        public libMpSDK.cls_MP_SDK g_objSDK;
-
-        private bool m_bSettingProtocol;
-
-
         public frmMain()
         {
             InitializeComponent();

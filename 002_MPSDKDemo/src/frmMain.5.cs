@@ -313,6 +313,14 @@ namespace MP_SDK_Demo
         }
 
         /// <summary>
+        /// A double-click on the log clears it the same way as the Clear button.
+        /// </summary>
+        private void txtCommunicationLogs_DoubleClick(object sender, EventArgs e)
+        {
+            btnClearLog_Click(sender, e);
+        }
+
+        /// <summary>
         /// Handles the click event of the update firmware menu item.
         /// Checks if the serial port is open, prompts the user to select a '.bin' firmware file, and initiates the firmware update process.
         /// </summary>

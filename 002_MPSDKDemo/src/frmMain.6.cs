@@ -65,7 +65,7 @@ namespace MP_SDK_Demo
             }
             else
             {
-                    g_objSDK.General_SelectProtocol(cls_MP_SDK.CommunicationProtocol.PICOTAG);
+                    g_objSDK.General_SelectProtocol(cls_MP_SDK.CommunicationProtocol.PicoTag_ISO14443B);
             }
 
             // Byte 5 of the reply holds the reader status, and 0x01 means success. A null or short
@@ -281,12 +281,12 @@ namespace MP_SDK_Demo
 
         private void mnuAutoPolling_Enable_Click(object sender, EventArgs e)
         {
-            g_objSDK.General_AutoPolling(cls_MP_SDK.AutoPolling.ENABLE);
+            g_objSDK.General_AutoPolling(cls_MP_SDK.AutoPolling.Enable);
         }
 
         private void mnuAutoPolling_Disable_Click(object sender, EventArgs e)
         {
-            g_objSDK.General_AutoPolling(cls_MP_SDK.AutoPolling.DISABLE);
+            g_objSDK.General_AutoPolling(cls_MP_SDK.AutoPolling.Disable);
         }
 
         private void trvISO7816_AfterSelect(object sender, TreeViewEventArgs e)
@@ -448,7 +448,7 @@ namespace MP_SDK_Demo
                     tabMain.TabPages[i].ImageIndex = 0;
 
             m_bSettingProtocol = true;
-            g_objSDK.General_SelectProtocol(cls_MP_SDK.CommunicationProtocol.FELICA);
+            g_objSDK.General_SelectProtocol(cls_MP_SDK.CommunicationProtocol.Felica);
 
             try
             {
@@ -504,9 +504,9 @@ namespace MP_SDK_Demo
 
             m_bSettingProtocol = true;
             if (radInitiator.Checked)
-                g_objSDK.P2P_SetMode(cls_MP_SDK.P2P_Mode.ACTIVE);
+                g_objSDK.P2P_SetMode(cls_MP_SDK.P2P_Mode.Initiator);
             else
-                g_objSDK.P2P_SetMode(cls_MP_SDK.P2P_Mode.PASSIVE);
+                g_objSDK.P2P_SetMode(cls_MP_SDK.P2P_Mode.Target);
 
 
             try
@@ -587,25 +587,25 @@ namespace MP_SDK_Demo
         private void mnuLED1On_Click(object sender, EventArgs e)
         {
             m_bSettingProtocol = true;
-            g_objSDK.General_LED_Control(0, cls_MP_SDK.LED_State.ON);
+            g_objSDK.General_LED_Control(0, cls_MP_SDK.LED_State.TrunOn);
         }
 
         private void mnuLED1Off_Click(object sender, EventArgs e)
         {
             m_bSettingProtocol = true;
-            g_objSDK.General_LED_Control(0, cls_MP_SDK.LED_State.OFF);
+            g_objSDK.General_LED_Control(0, cls_MP_SDK.LED_State.TurnOff);
         }
 
         private void mnuLED2On_Click(object sender, EventArgs e)
         {
             m_bSettingProtocol = true;
-            g_objSDK.General_LED_Control(1, cls_MP_SDK.LED_State.ON);
+            g_objSDK.General_LED_Control(1, cls_MP_SDK.LED_State.TrunOn);
         }
 
         private void mnuLED2Off_Click(object sender, EventArgs e)
         {
             m_bSettingProtocol = true;
-            g_objSDK.General_LED_Control(1, cls_MP_SDK.LED_State.OFF);
+            g_objSDK.General_LED_Control(1, cls_MP_SDK.LED_State.TurnOff);
         }
 
         private void mnuBuzzerTrigger_Click(object sender, EventArgs e)

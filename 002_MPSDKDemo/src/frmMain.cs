@@ -26,7 +26,6 @@ namespace MP_SDK_Demo
         private System.Windows.Forms.TabPage tabPage1;
         private System.Windows.Forms.TabPage tabPage2;
         private System.Windows.Forms.TabPage tabPage3;
-        private System.Windows.Forms.TabPage tabPage4;
         private System.Windows.Forms.Button btnISO14443A_Command;
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.Button btnISO14443A_SetProtocol;
@@ -50,7 +49,6 @@ namespace MP_SDK_Demo
         private Button btnPicoTag_SetProtocol;
         private RadioButton rdoISO14443B;
         private RadioButton rdoISO15693;
-        private TabPage tabPage5;
         private Panel pnlFelica;
         private GroupBox groupBox5;
         private Button btnISOFelica_Command;

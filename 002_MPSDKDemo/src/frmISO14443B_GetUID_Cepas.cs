@@ -1,0 +1,6 @@
+namespace MP_SDK_Demo
+{
+    public class frmISO14443B_GetUID_Cepas : frmParameter
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace MP_SDK_Demo
+{
+    public class frmPicoTag_GetUID : frmParameter
+    {
+    }
+}
