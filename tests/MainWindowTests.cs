@@ -24,5 +24,41 @@ namespace MPSDK.Tests
             Assert.Equal(new[] { 47, 9, 3, 2, 1, 3, 2 },
                          m_objR.Ui(() => ReaderFixture.g_strTrees.Select(t => Leaves(m_objR.F<TreeView>(t).Nodes)).ToArray()));
         }
+    
+        [Fact]
+        public void MifareAccessCondition_CalculatesAnalyzesAndRemembersChoices()
+        {
+            frmMifareAccessCondition objDlg = m_objR.Dialog<frmMifareAccessCondition>("mnuMifareAC");
+            string[] strResult = m_objR.Ui(() =>
+            {
+                m_objR.F<Button>("btnDefault", objDlg).PerformClick();
+                m_objR.F<Button>("btnCalculate", objDlg).PerformClick();
+                string strTrailer = m_objR.F<TextBox>("txtData", objDlg).Text;
+                m_objR.F<Button>("btnAnalyze", objDlg).PerformClick();
+                string strRules = m_objR.F<TextBox>("txtResult", objDlg).Text;
+                objDlg.Analyze("FFFFFFFFFFFFFF078100FFFFFFFFFFFF");
+                string strBad = m_objR.F<TextBox>("txtResult", objDlg).Text;
+                m_objR.F<ComboBox>("cboBlock0", objDlg).SelectedIndex = 4;
+                objDlg.Close();
+                return new[] { strTrailer, strRules, strBad };
+            });
+            Assert.Equal("FFFFFFFFFFFFFF078000FFFFFFFFFFFF", strResult[0]);
+            Assert.Contains("Key A - FFFFFFFFFFFF", strResult[1]);
+            Assert.Contains("Using Data Block 0" + System.Environment.NewLine + "  Write   : Use Key A or B", strResult[1]);
+            Assert.Equal("Not Correct Value Of Trailer", strResult[2]);
+
+            objDlg = m_objR.Dialog<frmMifareAccessCondition>("mnuMifareAC");
+            Assert.Equal(4, m_objR.Ui(() => m_objR.F<ComboBox>("cboBlock0", objDlg).SelectedIndex));
+            m_objR.Ui(() => { m_objR.F<Button>("btnDefault", objDlg).PerformClick(); objDlg.Close(); });
+        }
+
+        [Fact]
+        public void About_ShowsNameAndCloses()
+        {
+            frmAbout objDlg = m_objR.Dialog<frmAbout>("aboutToolStripMenuItem");
+            Assert.Equal("MP SDK Demo", m_objR.Ui(() => m_objR.F<Label>("labName", objDlg).Text));
+            m_objR.Ui(() => m_objR.F<Button>("btnOK", objDlg).PerformClick());
+            ReaderFixture.Until(() => !m_objR.Ui(() => objDlg.Visible));
+        }
     }
 }

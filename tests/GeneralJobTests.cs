@@ -1,0 +1,164 @@
+using System;
+using System.IO;
+using System.IO.Ports;
+using System.Linq;
+using System.Windows.Forms;
+using MP_SDK_Demo;
+using Xunit;
+
+namespace MPSDK.Tests
+{
+    /// <summary>The jobs of the menus, the ports and the log.</summary>
+    [Collection("Reader")]
+    public class GeneralJobTests
+    {
+        private readonly ReaderFixture m_objR;
+        public GeneralJobTests(ReaderFixture objR) { m_objR = objR; }
+
+        private string Status { get { return m_objR.Ui(() => m_objR.F<ToolStripStatusLabel>("labStatus").Text); } }
+
+        private int[] Lights()
+        {
+            return m_objR.Ui(() => m_objR.F<TabControl>("tabMain").TabPages.Cast<TabPage>().Select(p => p.ImageIndex).ToArray());
+        }
+
+        [Fact]
+        public void Ports_OpenFillsStatusCloseResetsLightsConfigSetsBaudrate()
+        {
+            m_objR.Menu("mnuClosePort");
+            m_objR.Ui(() => { m_objR.F<SerialPort>("spMain").BaudRate = 38400; });
+            m_objR.OpenPort();
+            Assert.Equal("Port:" + m_objR.g_strPort + " ,Baudrate:38400 ,Parity:None ,Data bit:8 ,Stop bit:One", Status);
+            Assert.True(m_objR.SetProtocol(0));
+
+            m_objR.Menu("mnuClosePort");
+            Assert.Equal("Port Closed", Status);
+            Assert.Equal(new[] { 0, 0, 0, 0, 0, -1, 0 }, Lights());
+
+            frmPortConfig objDlg = m_objR.Dialog<frmPortConfig>("mnu_Port_Config");
+            Assert.Equal("38400", m_objR.Ui(() => m_objR.F<ComboBox>("cboBaudrate", objDlg).Text));
+            m_objR.Ui(() =>
+            {
+                m_objR.F<ComboBox>("cboBaudrate", objDlg).SelectedItem = "57600";
+                m_objR.F<Button>("btnOK", objDlg).PerformClick();
+            });
+            ReaderFixture.Until(() => !m_objR.Ui(() => objDlg.Visible));
+            m_objR.OpenPort();
+            Assert.Contains(",Baudrate:57600 ", Status);
+        }
+
+        [Fact]
+        public void Log_ShowsEachTxAndRxAndClearRestartsNumbering()
+        {
+            m_objR.Ui(() => m_objR.F<Button>("btnClearLog").PerformClick());
+            Assert.Equal("", m_objR.Log);
+            m_objR.SetProtocol(0);
+            m_objR.Run(0, "Standard_Deselect");
+            string[] strLines = m_objR.Log.Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
+            Assert.Equal(new[] { "RX_0001> AE 00 03 01 03 01 00 ", "TX_0001> AE 00 02 01 03 00 ",
+                                 "RX_0000> AE 00 03 00 00 01 02 ", "TX_0000> AE 00 03 00 00 00 03 " }, strLines);
+
+            // A double-click on the log clears it like the Clear button.
+            m_objR.Ui(() => typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                                            .Invoke(m_objR.F<TextBox>("txtCommunicationLogs"), new object[] { EventArgs.Empty }));
+            Assert.Equal("", m_objR.Log);
+            m_objR.SetProtocol(0);
+            Assert.StartsWith("RX_0000> ", m_objR.Log);
+        }
+
+        [Fact]
+        public void FirmwareVersion_ShowsProductVersionAndFile()
+        {
+            frmFirmwareVersion objDlg = m_objR.Dialog<frmFirmwareVersion>("mnuGetFirmwareVersion");
+            ReaderFixture.Until(() => m_objR.Ui(() => m_objR.F<Label>("labProduct", objDlg).Text) != "Product:");
+            Assert.Equal(new[] { "Product:ReaderStandIn", "Version:1.00", "Meaningful FileName:standin.bin" }, m_objR.Ui(() => new[] {
+                m_objR.F<Label>("labProduct", objDlg).Text, m_objR.F<Label>("labVersion", objDlg).Text, m_objR.F<Label>("labMeaningfulName", objDlg).Text }));
+            m_objR.Ui(() => objDlg.Close());
+        }
+
+        private byte[] Image(int i32Size)
+        {
+            byte[] byImage = new byte[i32Size];
+            new Random(i32Size).NextBytes(byImage);
+            File.WriteAllBytes(m_objR.g_strImage + ".src", byImage);
+            File.Delete(m_objR.g_strImage);
+            return byImage;
+        }
+
+        [Fact]
+        public void UpdateFirmware_SendsTheWholeFileAndCloses()
+        {
+            byte[] byImage = Image(300);
+            m_objR.Ui(() =>
+            {
+                // As mnuUpdateFirmware_Click sets it up once the file is chosen.
+                frmUpdateFirmware objDlg = new frmUpdateFirmware();
+                m_objR.g_objMain.g_objSDK.StopUartReceiveEvent();
+                objDlg.g_ojSDK = m_objR.g_objMain.g_objSDK;
+                objDlg.spYModem = m_objR.F<SerialPort>("spMain");
+                objDlg.g_strFlilName = m_objR.g_strImage + ".src";
+                objDlg.ShowDialog();
+                m_objR.g_objMain.g_objSDK.StartUartReceiveEvent();
+            });
+            Assert.Equal(byImage, File.ReadAllBytes(m_objR.g_strImage));
+            Assert.True(m_objR.SetProtocol(0));
+        }
+
+        [Fact]
+        public void UpdateBootloader_SendsTheWholeFileAndCloses()
+        {
+            byte[] byImage = Image(600);
+            m_objR.Ui(() =>
+            {
+                // As mnuUpdateBootloader_Click sets it up once the file is chosen.
+                SerialPort spMain = m_objR.F<SerialPort>("spMain");
+                frmUpdateFirmware_Hardware objDlg = new frmUpdateFirmware_Hardware();
+                objDlg.spModem = spMain;
+                objDlg.g_strFlilName = m_objR.g_strImage + ".src";
+                int iBaud = spMain.BaudRate;
+                objDlg.ShowDialog();
+                spMain.BaudRate = iBaud;
+                spMain.Parity = Parity.None;
+            });
+            Assert.Equal(byImage, File.ReadAllBytes(m_objR.g_strImage));
+            Assert.True(m_objR.SetProtocol(0));
+        }
+
+        [Fact]
+        public void ReaderMenus_SendTheirFramesAndLogTheReplies()
+        {
+            m_objR.Ui(() => m_objR.F<Button>("btnClearLog").PerformClick());
+            string[] strItems = { "mnuAutoPolling_Enable", "mnuAutoPolling_Disable", "mnuLED1On", "mnuLED1Off", "mnuLED2On", "mnuLED2Off", "mnuBuzzerTrigger", "mnuReset" };
+            string[] strFrames = { "AE 00 03 00 02 00 01", "AE 00 03 00 02 01 00", "AE 00 04 00 03 00 00 07", "AE 00 04 00 03 00 01 06",
+                                   "AE 00 04 00 03 01 00 06", "AE 00 04 00 03 01 01 07", "AE 00 02 00 04 06", "AE 00 02 00 05 07" };
+            for (int i = 0; i < strItems.Length; i++)
+            {
+                m_objR.Menu(strItems[i]);
+                Assert.StartsWith("RX_" + i.ToString("0000") + "> AE 00 03 00 ", m_objR.Log);
+                Assert.Contains("TX_" + i.ToString("0000") + "> " + strFrames[i] + " ", m_objR.Log);
+            }
+        }
+
+        [Fact]
+        public void SetProtocol_LightsOnlyItsOwnTab()
+        {
+            foreach (int i in new[] { 0, 1, 2, 3, 4, 6 })
+            {
+                Assert.True(m_objR.SetProtocol(i));
+                Assert.Equal(1, Lights().Count(l => l == 1));
+            }
+        }
+
+        [Fact]
+        public void ClosedPort_SendsAndLogsNothing()
+        {
+            m_objR.SetProtocol(0);
+            m_objR.Menu("mnuClosePort");
+            string strLog = m_objR.Log;
+            m_objR.Run(0, "Standard_GetUID");
+            m_objR.Menu("mnuBuzzerTrigger");
+            Assert.Equal(strLog, m_objR.Log);
+            m_objR.OpenPort();
+        }
+    }
+}
