@@ -42,9 +42,9 @@ namespace MP_SDK_Demo
             try
             {
                 // The case numbers follow the order in which the designer adds the tab pages:
-                // ISO14443A, ISO14443B, ISO15693, PicoTag, Felica, NFC-P2P. Reordering the tabs
-                // changes which handler gets the reply. Index 5 (NFC-P2P) has no case, so replies
-                // there reach only the log.
+                // ISO14443A, ISO14443B, ISO15693, PicoTag, Felica, ISO7816, NFC-P2P. Reordering the
+                // tabs changes which handler gets the reply. Indexes 5 (ISO7816) and 6 (NFC-P2P) have
+                // no case, so replies there reach only the log.
                 switch (tabMain.SelectedIndex)
                 {
                     case 0:
