@@ -11,10 +11,12 @@ namespace MPSDK.Tests
         private readonly ReaderFixture m_objR;
         public MainWindowTests(ReaderFixture objR) { m_objR = objR; }
 
-        private static int Leaves(TreeNodeCollection objNodes)
+        private static TreeNode[] LeafNodes(TreeNodeCollection objNodes)
         {
-            return objNodes.Cast<TreeNode>().Sum(n => n.Nodes.Count == 0 ? 1 : Leaves(n.Nodes));
+            return objNodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Count == 0 ? new[] { n } : LeafNodes(n.Nodes)).ToArray();
         }
+
+        private static int Leaves(TreeNodeCollection objNodes) { return LeafNodes(objNodes).Length; }
 
         [Fact]
         public void Start_ShowsSevenTabsInOrderWithTheirTrees()
@@ -23,6 +25,20 @@ namespace MPSDK.Tests
                          m_objR.Ui(() => m_objR.F<TabControl>("tabMain").TabPages.Cast<TabPage>().Select(p => p.Text).ToArray()));
             Assert.Equal(new[] { 47, 9, 3, 2, 1, 3, 2 },
                          m_objR.Ui(() => ReaderFixture.g_strTrees.Select(t => Leaves(m_objR.F<TreeView>(t).Nodes)).ToArray()));
+
+            // Every operation's node shows its parameter form in the tab's panel (GetData has none).
+            string[] strWithoutForm = m_objR.Ui(() => ReaderFixture.g_strTrees.SelectMany((t, i) =>
+            {
+                m_objR.F<TabControl>("tabMain").SelectedIndex = i;
+                TreeView objTree = m_objR.F<TreeView>(t);
+                Panel objPanel = objTree.Parent.Controls.OfType<Panel>().Single();
+                return LeafNodes(objTree.Nodes).Where(n =>
+                {
+                    objTree.SelectedNode = n;
+                    return !(objPanel.Controls.Count == 1 && objPanel.Controls[0] is frmParameter && objPanel.Controls[0].Visible);
+                }).Select(n => n.Name).ToArray();
+            }).ToArray());
+            Assert.Equal(new[] { "Standard_GetData" }, strWithoutForm);
         }
     
         [Fact]

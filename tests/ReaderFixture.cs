@@ -47,6 +47,8 @@ namespace MPSDK.Tests
         {
             Ui(() => g_objMain.Close());
             m_objSocat.Kill();
+            m_objSocat.WaitForExit();
+            File.Delete(g_strPort);
             File.Delete(g_strImage);
         }
 
