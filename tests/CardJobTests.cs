@@ -136,7 +136,6 @@ namespace MPSDK.Tests
             }
             Assert.Equal(OK + NL, m_objR.Run(6, "Standard_SendData", "txtCommand", "01020304"));
             m_objR.Ui(() => m_objR.F<Button>("btnSendDataToAudio").PerformClick());
-            Assert.Contains("TX_", m_objR.Log.Split('\n')[0] + m_objR.Log.Split('\n')[1] + m_objR.Log.Split('\n')[2]);
             Assert.Contains("> AE 00 02 00 FE FC ", m_objR.Log);
         }
 

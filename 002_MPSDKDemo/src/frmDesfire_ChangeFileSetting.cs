@@ -3,16 +3,11 @@ using System.Windows.Forms;
 
 namespace MP_SDK_Demo
 {
-    public class frmDesfire_ChangeFileSetting : frmParameter
+    public class frmDesfire_ChangeFileSetting : frmDesfire_DeleteFile
     {
         public frmDesfire_ChangeFileSetting()
         {
             InitializeComponent();
-        }
-
-        public int GetFileNo()
-        {
-            return Int32.Parse(txtFileNo.Text);
         }
 
         public int GetReadAccess()
@@ -37,8 +32,6 @@ namespace MP_SDK_Demo
 
         private void InitializeComponent()
         {
-            this.label1 = new System.Windows.Forms.Label();
-            this.txtFileNo = new System.Windows.Forms.TextBox();
             this.label2 = new System.Windows.Forms.Label();
             this.txtReadAccess = new System.Windows.Forms.TextBox();
             this.label3 = new System.Windows.Forms.Label();
@@ -48,21 +41,6 @@ namespace MP_SDK_Demo
             this.label5 = new System.Windows.Forms.Label();
             this.txtChangeAccess = new System.Windows.Forms.TextBox();
             this.SuspendLayout();
-            // 
-            // label1
-            // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(3, 6);
-            this.label1.Name = "label1";
-            this.label1.Text = "File No";
-            // 
-            // txtFileNo
-            // 
-            this.txtFileNo.Location = new System.Drawing.Point(110, 3);
-            this.txtFileNo.Name = "txtFileNo";
-            this.txtFileNo.Size = new System.Drawing.Size(237, 22);
-            this.txtFileNo.TabIndex = 0;
-            this.txtFileNo.Text = "1";
             // 
             // label2
             // 
@@ -131,8 +109,6 @@ namespace MP_SDK_Demo
             // 
             // frmDesfire_ChangeFileSetting
             // 
-            this.Controls.Add(this.label1);
-            this.Controls.Add(this.txtFileNo);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.txtReadAccess);
             this.Controls.Add(this.label3);
@@ -147,8 +123,6 @@ namespace MP_SDK_Demo
             this.PerformLayout();
         }
 
-        private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.TextBox txtFileNo;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.TextBox txtReadAccess;
         private System.Windows.Forms.Label label3;

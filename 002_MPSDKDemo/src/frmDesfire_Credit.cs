@@ -3,16 +3,11 @@ using System.Windows.Forms;
 
 namespace MP_SDK_Demo
 {
-    public class frmDesfire_Credit : frmParameter
+    public class frmDesfire_Credit : frmDesfire_DeleteFile
     {
         public frmDesfire_Credit()
         {
             InitializeComponent();
-        }
-
-        public int GetFileNo()
-        {
-            return Int32.Parse(txtFileNo.Text);
         }
 
         public int GetValue()
@@ -22,26 +17,9 @@ namespace MP_SDK_Demo
 
         private void InitializeComponent()
         {
-            this.label1 = new System.Windows.Forms.Label();
-            this.txtFileNo = new System.Windows.Forms.TextBox();
             this.label2 = new System.Windows.Forms.Label();
             this.txtValue = new System.Windows.Forms.TextBox();
             this.SuspendLayout();
-            // 
-            // label1
-            // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(3, 6);
-            this.label1.Name = "label1";
-            this.label1.Text = "File No";
-            // 
-            // txtFileNo
-            // 
-            this.txtFileNo.Location = new System.Drawing.Point(110, 3);
-            this.txtFileNo.Name = "txtFileNo";
-            this.txtFileNo.Size = new System.Drawing.Size(237, 22);
-            this.txtFileNo.TabIndex = 0;
-            this.txtFileNo.Text = "1";
             // 
             // label2
             // 
@@ -65,8 +43,6 @@ namespace MP_SDK_Demo
             // 
             // frmDesfire_Credit
             // 
-            this.Controls.Add(this.label1);
-            this.Controls.Add(this.txtFileNo);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.txtValue);
             this.Name = "frmDesfire_Credit";
@@ -75,8 +51,6 @@ namespace MP_SDK_Demo
             this.PerformLayout();
         }
 
-        private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.TextBox txtFileNo;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.TextBox txtValue;
     }

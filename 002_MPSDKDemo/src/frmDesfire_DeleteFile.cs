@@ -3,6 +3,7 @@ using System.Windows.Forms;
 
 namespace MP_SDK_Demo
 {
+    /// <summary>The file number; the other DESFire file forms build on it.</summary>
     public class frmDesfire_DeleteFile : frmParameter
     {
         public frmDesfire_DeleteFile()

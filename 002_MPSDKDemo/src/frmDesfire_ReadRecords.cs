@@ -3,16 +3,11 @@ using System.Windows.Forms;
 
 namespace MP_SDK_Demo
 {
-    public class frmDesfire_ReadRecords : frmParameter
+    public class frmDesfire_ReadRecords : frmDesfire_DeleteFile
     {
         public frmDesfire_ReadRecords()
         {
             InitializeComponent();
-        }
-
-        public int GetFileNo()
-        {
-            return Int32.Parse(txtFileNo.Text);
         }
 
         public int GetOffset()
@@ -27,28 +22,11 @@ namespace MP_SDK_Demo
 
         private void InitializeComponent()
         {
-            this.label1 = new System.Windows.Forms.Label();
-            this.txtFileNo = new System.Windows.Forms.TextBox();
             this.label2 = new System.Windows.Forms.Label();
             this.txtOffset = new System.Windows.Forms.TextBox();
             this.label3 = new System.Windows.Forms.Label();
             this.txtRecords = new System.Windows.Forms.TextBox();
             this.SuspendLayout();
-            // 
-            // label1
-            // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(3, 6);
-            this.label1.Name = "label1";
-            this.label1.Text = "File No";
-            // 
-            // txtFileNo
-            // 
-            this.txtFileNo.Location = new System.Drawing.Point(110, 3);
-            this.txtFileNo.Name = "txtFileNo";
-            this.txtFileNo.Size = new System.Drawing.Size(237, 22);
-            this.txtFileNo.TabIndex = 0;
-            this.txtFileNo.Text = "1";
             // 
             // label2
             // 
@@ -87,8 +65,6 @@ namespace MP_SDK_Demo
             // 
             // frmDesfire_ReadRecords
             // 
-            this.Controls.Add(this.label1);
-            this.Controls.Add(this.txtFileNo);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.txtOffset);
             this.Controls.Add(this.label3);
@@ -99,8 +75,6 @@ namespace MP_SDK_Demo
             this.PerformLayout();
         }
 
-        private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.TextBox txtFileNo;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.TextBox txtOffset;
         private System.Windows.Forms.Label label3;
