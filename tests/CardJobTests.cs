@@ -100,10 +100,12 @@ namespace MPSDK.Tests
         [Fact]
         public void PicoTag_GetUidAndReadOverBothRadios()
         {
-            foreach (string strRadio in new[] { "rdoISO15693", "rdoISO14443B" })
+            // Each radio sends its own protocol byte: ISO15693 (2) or PicoTag_ISO14443B (3).
+            foreach (string[] strCase in new[] { new[] { "rdoISO15693", "02 01" }, new[] { "rdoISO14443B", "03 00" } })
             {
-                m_objR.Ui(() => { m_objR.F<RadioButton>(strRadio).Checked = true; });
+                m_objR.Ui(() => { m_objR.F<Button>("btnClearLog").PerformClick(); m_objR.F<RadioButton>(strCase[0]).Checked = true; });
                 Assert.True(m_objR.SetProtocol(3));
+                Assert.Contains("TX_0000> AE 00 03 00 00 " + strCase[1] + " ", m_objR.Log);
                 Assert.Equal(OK + NL + "UID:517B2C00F7FF12E0" + NL, m_objR.Run(3, "Standard_GetUID"));
                 Assert.Equal(OK + NL + "Data:517B2C00" + NL, m_objR.Run(3, "Standard_Read", "txtBlock", "0"));
             }
@@ -129,10 +131,12 @@ namespace MPSDK.Tests
         [Fact]
         public void P2P_SetsModesSendsDataAndSendsToAudio()
         {
-            foreach (string strRadio in new[] { "radTarget", "radInitiator" })
+            // Set Mode (08 00) sends 01 for Target and 00 for Initiator.
+            foreach (string[] strCase in new[] { new[] { "radTarget", "01 0A" }, new[] { "radInitiator", "00 0B" } })
             {
-                m_objR.Ui(() => { m_objR.F<RadioButton>(strRadio).Checked = true; });
+                m_objR.Ui(() => { m_objR.F<Button>("btnClearLog").PerformClick(); m_objR.F<RadioButton>(strCase[0]).Checked = true; });
                 Assert.True(m_objR.SetProtocol(6));
+                Assert.Contains("TX_0000> AE 00 03 08 00 " + strCase[1] + " ", m_objR.Log);
             }
             Assert.Equal(OK + NL, m_objR.Run(6, "Standard_SendData", "txtCommand", "01020304"));
             m_objR.Ui(() => m_objR.F<Button>("btnSendDataToAudio").PerformClick());

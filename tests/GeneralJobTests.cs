@@ -82,6 +82,7 @@ namespace MPSDK.Tests
             new Random(i32Size).NextBytes(byImage);
             File.WriteAllBytes(m_objR.g_strImage + ".src", byImage);
             File.Delete(m_objR.g_strImage);
+            m_objR.SetProtocol(0);  // leaves lines in the log for the update to clear
             return byImage;
         }
 
@@ -89,18 +90,10 @@ namespace MPSDK.Tests
         public void UpdateFirmware_SendsTheWholeFileAndCloses()
         {
             byte[] byImage = Image(300);
-            m_objR.Ui(() =>
-            {
-                // As mnuUpdateFirmware_Click sets it up once the file is chosen.
-                frmUpdateFirmware objDlg = new frmUpdateFirmware();
-                m_objR.g_objMain.g_objSDK.StopUartReceiveEvent();
-                objDlg.g_ojSDK = m_objR.g_objMain.g_objSDK;
-                objDlg.spYModem = m_objR.F<SerialPort>("spMain");
-                objDlg.g_strFlilName = m_objR.g_strImage + ".src";
-                objDlg.ShowDialog();
-                m_objR.g_objMain.g_objSDK.StartUartReceiveEvent();
-            });
+            m_objR.ChooseFile("mnuUpdateFirmware", m_objR.g_strImage + ".src");
             Assert.Equal(byImage, File.ReadAllBytes(m_objR.g_strImage));
+            Assert.Equal("", m_objR.Log);
+            m_objR.OpenPort();
             Assert.True(m_objR.SetProtocol(0));
         }
 
@@ -108,19 +101,11 @@ namespace MPSDK.Tests
         public void UpdateBootloader_SendsTheWholeFileAndCloses()
         {
             byte[] byImage = Image(600);
-            m_objR.Ui(() =>
-            {
-                // As mnuUpdateBootloader_Click sets it up once the file is chosen.
-                SerialPort spMain = m_objR.F<SerialPort>("spMain");
-                frmUpdateFirmware_Hardware objDlg = new frmUpdateFirmware_Hardware();
-                objDlg.spModem = spMain;
-                objDlg.g_strFlilName = m_objR.g_strImage + ".src";
-                int iBaud = spMain.BaudRate;
-                objDlg.ShowDialog();
-                spMain.BaudRate = iBaud;
-                spMain.Parity = Parity.None;
-            });
+            int i32Baud = m_objR.Ui(() => m_objR.F<SerialPort>("spMain").BaudRate);
+            m_objR.ChooseFile("mnuUpdateBootloader", m_objR.g_strImage + ".src");
             Assert.Equal(byImage, File.ReadAllBytes(m_objR.g_strImage));
+            Assert.Equal("", m_objR.Log);
+            Assert.Equal(new object[] { i32Baud, Parity.None }, m_objR.Ui(() => new object[] { m_objR.F<SerialPort>("spMain").BaudRate, m_objR.F<SerialPort>("spMain").Parity }));
             Assert.True(m_objR.SetProtocol(0));
         }
 

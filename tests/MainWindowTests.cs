@@ -23,6 +23,9 @@ namespace MPSDK.Tests
         {
             Assert.Equal(new[] { "ISO14443A", "ISO14443B", "ISO15693", "PicoTag", "Felica", "ISO7816", "NFC-P2P" },
                          m_objR.Ui(() => m_objR.F<TabControl>("tabMain").TabPages.Cast<TabPage>().Select(p => p.Text).ToArray()));
+            Assert.Equal(new[] { "Ports", "Firmware", "Mifare Access Condition", "Auto Polling", "LED", "Buzzer", "Reset", "Help" },
+                         m_objR.Ui(() => m_objR.F<MenuStrip>("mnuMain").Items.Cast<ToolStripItem>().Select(i => i.Text).ToArray()));
+            Assert.True(m_objR.Ui(() => m_objR.F<TextBox>("txtCommunicationLogs").Visible));
             Assert.Equal(new[] { 47, 9, 3, 2, 1, 3, 2 },
                          m_objR.Ui(() => ReaderFixture.g_strTrees.Select(t => Leaves(m_objR.F<TreeView>(t).Nodes)).ToArray()));
 

@@ -50,6 +50,7 @@ namespace MPSDK.Tests
             m_objSocat.WaitForExit();
             File.Delete(g_strPort);
             File.Delete(g_strImage);
+            File.Delete(g_strImage + ".src");
         }
 
         public static void Until(Func<bool> fnDone)
@@ -93,6 +94,29 @@ namespace MPSDK.Tests
             T objDialog = null;
             Until(() => (objDialog = Ui(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible))) != null);
             return objDialog;
+        }
+
+        private static Control[] All(Control objParent)
+        {
+            return objParent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c))).ToArray();
+        }
+
+        /// <summary>
+        /// Clicks a menu item that asks for a file, names strFile in the program's own file dialog
+        /// (under Mono a CommonDialog+DialogForm), presses Open and waits until the handler returns.
+        /// </summary>
+        public void ChooseFile(string strItem, string strFile)
+        {
+            ManualResetEvent objDone = new ManualResetEvent(false);
+            g_objMain.BeginInvoke((Action)(() => { F<ToolStripMenuItem>(strItem).PerformClick(); objDone.Set(); }));
+            Form objDlg = null;
+            Until(() => (objDlg = Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm" && f.Visible))) != null);
+            Ui(() =>
+            {
+                All(objDlg).First(c => c.GetType() == typeof(ComboBox) && c.Text == "").Text = strFile;
+                All(objDlg).OfType<Button>().Single(b => b.Text == "Open").PerformClick();
+            });
+            Assert.True(objDone.WaitOne(60000));
         }
 
         public string Log { get { return Ui(() => F<TextBox>("txtCommunicationLogs").Text); } }

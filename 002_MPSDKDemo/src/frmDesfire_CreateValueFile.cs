@@ -44,13 +44,13 @@ namespace MP_SDK_Demo
             // label6
             // 
             this.label6.AutoSize = true;
-            this.label6.Location = new System.Drawing.Point(3, 136);
+            this.label6.Location = new System.Drawing.Point(3, 134);
             this.label6.Name = "label6";
             this.label6.Text = "Lower Limit";
             // 
             // txtLowerLimit
             // 
-            this.txtLowerLimit.Location = new System.Drawing.Point(110, 133);
+            this.txtLowerLimit.Location = new System.Drawing.Point(110, 131);
             this.txtLowerLimit.Name = "txtLowerLimit";
             this.txtLowerLimit.Size = new System.Drawing.Size(237, 22);
             this.txtLowerLimit.TabIndex = 5;
@@ -59,13 +59,13 @@ namespace MP_SDK_Demo
             // label7
             // 
             this.label7.AutoSize = true;
-            this.label7.Location = new System.Drawing.Point(3, 162);
+            this.label7.Location = new System.Drawing.Point(3, 158);
             this.label7.Name = "label7";
             this.label7.Text = "Upper Limit";
             // 
             // txtUpperLimit
             // 
-            this.txtUpperLimit.Location = new System.Drawing.Point(110, 159);
+            this.txtUpperLimit.Location = new System.Drawing.Point(110, 155);
             this.txtUpperLimit.Name = "txtUpperLimit";
             this.txtUpperLimit.Size = new System.Drawing.Size(237, 22);
             this.txtUpperLimit.TabIndex = 6;
@@ -74,13 +74,13 @@ namespace MP_SDK_Demo
             // label8
             // 
             this.label8.AutoSize = true;
-            this.label8.Location = new System.Drawing.Point(3, 188);
+            this.label8.Location = new System.Drawing.Point(3, 182);
             this.label8.Name = "label8";
             this.label8.Text = "Value";
             // 
             // txtValue
             // 
-            this.txtValue.Location = new System.Drawing.Point(110, 185);
+            this.txtValue.Location = new System.Drawing.Point(110, 179);
             this.txtValue.Name = "txtValue";
             this.txtValue.Size = new System.Drawing.Size(237, 22);
             this.txtValue.TabIndex = 7;
@@ -89,15 +89,15 @@ namespace MP_SDK_Demo
             // chkLimitCredit
             // 
             this.chkLimitCredit.AutoSize = true;
-            this.chkLimitCredit.Location = new System.Drawing.Point(3, 211);
+            this.chkLimitCredit.Location = new System.Drawing.Point(3, 203);
             this.chkLimitCredit.Name = "chkLimitCredit";
             this.chkLimitCredit.TabIndex = 8;
             this.chkLimitCredit.Text = "Limited Credit";
             // 
             // txtResponse
             // 
-            this.txtResponse.Location = new System.Drawing.Point(3, 237);
-            this.txtResponse.Size = new System.Drawing.Size(344, 20);
+            this.txtResponse.Location = new System.Drawing.Point(3, 223);
+            this.txtResponse.Size = new System.Drawing.Size(344, 34);
             // 
             // frmDesfire_CreateValueFile
             // 
