@@ -118,6 +118,8 @@ namespace MPSDK.Tests
             Assert.Equal(OK + NL, Run("DS_Data_WriteRecord", "txtFileNo", "3", "txtOffset", "0", "txtDataSize", "4", "txtData", "01020304"));
             Assert.Equal(OK + NL, Run("DS_Data_Commit_Transation"));
             Assert.Equal(OK + NL + "Record 0:AABBCCDD" + NL + "Record 1:01020304" + NL, Run("DS_Data_ReadRecords", "txtFileNo", "3", "txtOffset", "0", "txtRecords", "2"));
+            // Zero records reads them all.
+            Assert.Equal(OK + NL + "Record 0:AABBCCDD01020304" + NL, Run("DS_Data_ReadRecords", "txtFileNo", "3", "txtOffset", "0", "txtRecords", "0"));
             Assert.Equal(OK + NL, Run("DS_Data_ClearRecordFile", "txtFileNo", "3"));
             Assert.Equal(OK + NL, Run("DS_Data_AbortTransaction"));
         }

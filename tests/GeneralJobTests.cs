@@ -90,10 +90,19 @@ namespace MPSDK.Tests
         public void UpdateFirmware_SendsTheWholeFileAndCloses()
         {
             byte[] byImage = Image(300);
-            m_objR.ChooseFile("mnuUpdateFirmware", m_objR.g_strImage + ".src");
+            Assert.Null(m_objR.ChooseFile("mnuUpdateFirmware", m_objR.g_strImage + ".src"));  // the stand-in NAKs the first EOT
             Assert.Equal(byImage, File.ReadAllBytes(m_objR.g_strImage));
             Assert.Equal("", m_objR.Log);
             m_objR.OpenPort();
+            Assert.True(m_objR.SetProtocol(0));
+        }
+
+        [Fact]
+        public void UpdateFirmware_ImageLargerThanTheFlashIsRefusedAndTheReaderStillAnswers()
+        {
+            Image(0x20001);
+            Assert.Equal("Please try again.", m_objR.ChooseFile("mnuUpdateFirmware", m_objR.g_strImage + ".src"));
+            Assert.False(File.Exists(m_objR.g_strImage));
             Assert.True(m_objR.SetProtocol(0));
         }
 
@@ -140,7 +149,7 @@ namespace MPSDK.Tests
             m_objR.SetProtocol(0);
             m_objR.Menu("mnuClosePort");
             string strLog = m_objR.Log;
-            m_objR.Run(0, "Standard_GetUID");
+            Assert.Equal("", m_objR.Run(0, "Standard_GetUID"));  // not the decoded Set Protocol reply
             m_objR.Menu("mnuBuzzerTrigger");
             Assert.Equal(strLog, m_objR.Log);
             m_objR.OpenPort();

@@ -104,19 +104,44 @@ namespace MPSDK.Tests
         /// <summary>
         /// Clicks a menu item that asks for a file, names strFile in the program's own file dialog
         /// (under Mono a CommonDialog+DialogForm), presses Open and waits until the handler returns.
+        /// Returns the text of a message box shown on the way, or null.
         /// </summary>
-        public void ChooseFile(string strItem, string strFile)
+        public string ChooseFile(string strItem, string strFile)
+        {
+            return Answer(() => F<ToolStripMenuItem>(strItem).PerformClick(), () =>
+            {
+                Form objDlg = null;
+                Until(() => (objDlg = Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm" && f.Visible))) != null);
+                Ui(() =>
+                {
+                    All(objDlg).First(c => c.GetType() == typeof(ComboBox) && c.Text == "").Text = strFile;
+                    All(objDlg).OfType<Button>().Single(b => b.Text == "Open").PerformClick();
+                });
+            });
+        }
+
+        /// <summary>
+        /// Runs fn on the UI thread and, while it runs, fnMeanwhile here; then waits until fn
+        /// returns, pressing OK on a message box it shows. Returns that box's text, or null.
+        /// </summary>
+        public string Answer(Action fn, Action fnMeanwhile = null)
         {
             ManualResetEvent objDone = new ManualResetEvent(false);
-            g_objMain.BeginInvoke((Action)(() => { F<ToolStripMenuItem>(strItem).PerformClick(); objDone.Set(); }));
-            Form objDlg = null;
-            Until(() => (objDlg = Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm" && f.Visible))) != null);
-            Ui(() =>
-            {
-                All(objDlg).First(c => c.GetType() == typeof(ComboBox) && c.Text == "").Text = strFile;
-                All(objDlg).OfType<Button>().Single(b => b.Text == "Open").PerformClick();
-            });
-            Assert.True(objDone.WaitOne(60000));
+            string strMessage = null;
+            g_objMain.BeginInvoke((Action)(() => { try { fn(); } finally { objDone.Set(); } }));
+            if (fnMeanwhile != null)
+                fnMeanwhile();
+            for (int i = 0; i < 600 && !objDone.WaitOne(100); i++)
+                Ui(() =>
+                {
+                    Form objBox = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
+                    if (objBox == null)
+                        return;
+                    strMessage = F<string>("msgbox_text", objBox);
+                    objBox.Controls.OfType<Button>().First().PerformClick();
+                });
+            Assert.True(objDone.WaitOne(0));
+            return strMessage;
         }
 
         public string Log { get { return Ui(() => F<TextBox>("txtCommunicationLogs").Text); } }
@@ -133,11 +158,12 @@ namespace MPSDK.Tests
 
         /// <summary>
         /// Picks a node in the tab's tree, fills the parameter form that appears (pairs of control
-        /// name and text), presses Command and returns the form's response text.
+        /// name and text), presses Command (answering a message box it shows) and returns the form's
+        /// response text.
         /// </summary>
         public string Run(int i32Tab, string strNode, params string[] strInputs)
         {
-            return Ui(() =>
+            Form objParams = Ui(() =>
             {
                 F<TabControl>("tabMain").SelectedIndex = i32Tab;
                 TreeView objTree = F<TreeView>(g_strTrees[i32Tab]);
@@ -153,9 +179,10 @@ namespace MPSDK.Tests
                     else
                         objInput.Text = strInputs[i + 1];
                 }
-                F<Button>(g_strCommands[i32Tab]).PerformClick();
-                return F<TextBox>("txtResponse", objForm).Text;
+                return objForm;
             });
+            Answer(() => F<Button>(g_strCommands[i32Tab]).PerformClick());
+            return Ui(() => F<TextBox>("txtResponse", objParams).Text);
         }
     }
 

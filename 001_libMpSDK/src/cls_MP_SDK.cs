@@ -307,10 +307,11 @@ namespace libMpSDK
             // threshold is not read here because Mono's SerialPort does not implement it.
             while (true)
             {
-                m_objPort.ReadTimeout = 500;
                 try
                 {
                     byRxData = (byte)m_objPort.ReadByte();
+                    // The first byte gets the chosen wait; each byte after it gets 500 ms.
+                    m_objPort.ReadTimeout = 500;
                     arryRx.Add(byRxData);
                     strMsg += byRxData.ToString("X2") + " ";
                 }
@@ -354,8 +355,9 @@ namespace libMpSDK
 
             try
             {
-                // A closed port sends nothing, logs nothing, raises no event and leaves RxData
-                // unchanged.
+                // Clearing RxData first means a missing reply shows as null, not as the previous
+                // reply. A closed port sends nothing, logs nothing and raises no event.
+                m_byRxDatas = null;
                 if (m_objPort.IsOpen == false)
                     return;
 
@@ -379,9 +381,6 @@ namespace libMpSDK
                 if (byFrame[3] == 0x05 || (byFrame[3] == 0x01 && byFrame[4] == 0x02))
                     i32Timeout = 2000;
 
-                // Clearing RxData first means a missing reply shows as null, not as the previous
-                // reply.
-                m_byRxDatas = null;
                 m_vGetReceiveData(i32Timeout);
 
                 m_bPolling = true;
@@ -391,7 +390,9 @@ namespace libMpSDK
             {
                 // Exceptions from writing or reading are shown in a message box and not passed on.
                 // The public command methods also swallow everything, so callers get no error from
-                // a send.
+                // a send. Polling and the receive event come back as after a reply.
+                m_bPolling = true;
+                StartUartReceiveEvent();
                 MessageBox.Show(ex.Message);
             }
         }

@@ -43,8 +43,8 @@ namespace MP_SDK_Demo
             {
                 // The case numbers follow the order in which the designer adds the tab pages:
                 // ISO14443A, ISO14443B, ISO15693, PicoTag, Felica, ISO7816, NFC-P2P. Reordering the
-                // tabs changes which handler gets the reply. Indexes 5 (ISO7816) and 6 (NFC-P2P) have
-                // no case, so replies there reach only the log.
+                // tabs changes which handler gets the reply. Index 5 (ISO7816) has no case, so
+                // replies there reach only the log.
                 switch (tabMain.SelectedIndex)
                 {
                     case 0:
@@ -61,6 +61,9 @@ namespace MP_SDK_Demo
                         break;
                     case 4:
                         Show_Felica_Result();
+                        break;
+                    case 6:
+                        Show_P2P_Result();
                         break;
                 }
 
@@ -213,8 +216,7 @@ namespace MP_SDK_Demo
         }
 
         /// <summary>
-        /// Only a reply arriving on a tab that calls this method would show P2P results. The tab
-        /// switch in UART_RX has no case for this tab.
+        /// UART_RX calls this for replies that arrive while the NFC-P2P tab is selected.
         /// </summary>
         private void Show_P2P_Result()
         {
@@ -681,10 +683,12 @@ namespace MP_SDK_Demo
                     // GetRecords returns the number of records requested on the ReadRecords form.
                     // The total data length is split evenly across that many records.
                     int iRecordSize = m_objDesfire_ReadRecords.GetRecords();
+                    // A count of zero reads all records, whose size is not known here, so their
+                    // data is printed on one line as Record 0.
+                    if (iRecordSize == 0)
+                        iRecordSize = 1;
                     // For example, 24 data bytes and 3 records give 8 bytes per record, printed as
-                    // Record 0 to Record 2. A record count of zero throws DivideByZeroException
-                    // here, and the catch in UART_RX swallows it, so the box is left showing only
-                    // "Response OK".
+                    // Record 0 to Record 2.
                     iLenth /= iRecordSize;
                     // The outer loop runs once per record, and the inner loop runs once per byte
                     // of a record. The offset 6 + i * size + j walks the records one after
@@ -851,9 +855,9 @@ namespace MP_SDK_Demo
                 uiLength += baTemp[7];
                 uiLength <<= 8;
                 uiLength += baTemp[6];
-                // The value is printed as an unsigned decimal, so a value with the top bit set is
-                // shown as a large positive number, not a negative one.
-                txtReaderResponse.Text = txtReaderResponse.Text + "Value:" + uiLength + Environment.NewLine;
+                // The value is a signed 32-bit number, so a value with the top bit set is shown
+                // as a negative one.
+                txtReaderResponse.Text = txtReaderResponse.Text + "Value:" + (int)uiLength + Environment.NewLine;
             }
         }
     }

@@ -16,8 +16,7 @@ namespace MP_SDK_Demo
         /// <returns></returns>
         private string GetDesfireErrorName(byte byErrorCode)
         {
-            // Each known status byte maps to one fixed label. 0xbe and 0xc1 both give
-            // BOUNDARY_ERROR.
+            // Each known status byte maps to one fixed label.
             string Name = "";
 
             switch (byErrorCode)
@@ -35,7 +34,7 @@ namespace MP_SDK_Demo
                 case 0xae: Name = "AUTHENTICATION_ERROR"; break;
                 case 0xaf: Name = "ADDITIONAL_FRAME"; break;
                 case 0xbe: Name = "BOUNDARY_ERROR"; break;
-                case 0xc1: Name = "BOUNDARY_ERROR"; break;
+                case 0xc1: Name = "PICC_INTEGRITY_ERROR"; break;
                 case 0xca: Name = "COMMAND_ABORTED"; break;
                 case 0xcd: Name = "PICC_DISABLED_ERROR"; break;
                 case 0xce: Name = "COUNT_ERROR"; break;
@@ -250,9 +249,9 @@ namespace MP_SDK_Demo
                 // at offset 6.
                 int i = 18;
 
-                // The name is read two bytes at a time and ends at the first pair of zero bytes.
-                // No length limit is applied here, so the reply must contain that terminator.
-                while (true)
+                // The name is read two bytes at a time and ends at the first pair of zero bytes,
+                // or at the end of its 20-byte field, where the personal ID starts.
+                while (i < 38)
                 {
                     // Both bytes of a pair must be zero to stop the loop. A single zero byte
                     // inside a pair does not end the name.

@@ -296,7 +296,7 @@ namespace MP_SDK_Demo
                         break;
                 }
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
         }
 
         /// <summary>
@@ -329,7 +329,7 @@ namespace MP_SDK_Demo
         private void mnuUpdateFirmware_Click(object sender, EventArgs e)
         {
             // This OpenFileDialog is created before the port check, so it exists even when the
-            // method returns early. It is never disposed here.
+            // method returns early. It is disposed with the update dialog after the update.
             OpenFileDialog ofdBrowse = new OpenFileDialog();
             int iBaud;
 
@@ -360,6 +360,8 @@ namespace MP_SDK_Demo
             // ShowDialog blocks until the update dialog closes. Only then are receive events
             // restarted and the logs cleared, so nothing logged during the transfer is kept.
             objFrmUpdateFirmware.ShowDialog();
+            objFrmUpdateFirmware.Dispose();
+            ofdBrowse.Dispose();
 
             g_objSDK.StartUartReceiveEvent();
             // Both the SDK log and the on-screen log are cleared after the update. They are not
@@ -721,7 +723,7 @@ namespace MP_SDK_Demo
                         break;
                 }
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
         }
     }
 }

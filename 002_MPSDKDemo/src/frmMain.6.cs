@@ -113,9 +113,8 @@ namespace MP_SDK_Demo
 
             trvPicoTag.Focus();
 
-            // With no node selected, SelectedNode is null and the throw is swallowed, so the click
-            // does nothing. Any failure inside the SDK call or the result display is swallowed the
-            // same way.
+            // With no node selected, SelectedNode is null and the error is shown in a message box.
+            // Any failure inside the SDK call or the result display is shown the same way.
             try
             {
                 switch (trvPicoTag.SelectedNode.Name)
@@ -132,7 +131,7 @@ namespace MP_SDK_Demo
                         break;
                 }
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
         }
 
         private void trvISO14443B_AfterSelect(object sender, TreeViewEventArgs e)
@@ -270,7 +269,7 @@ namespace MP_SDK_Demo
 
                 }
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
         }
 
         private void mnuMifareAC_Click(object sender, EventArgs e)
@@ -438,7 +437,7 @@ namespace MP_SDK_Demo
 
                 }
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
         }
 
         private void btnFelica_SetProtocol_Click(object sender, EventArgs e)
@@ -476,7 +475,7 @@ namespace MP_SDK_Demo
 
                 }
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
         }
 
         private void trvFelica_AfterSelect(object sender, TreeViewEventArgs e)
@@ -540,7 +539,7 @@ namespace MP_SDK_Demo
 
                 }
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
 
         }
 
@@ -645,6 +644,8 @@ namespace MP_SDK_Demo
             iBaud = (int)spMain.BaudRate;
             
             frmUpdateFW.ShowDialog();
+            frmUpdateFW.Dispose();
+            fileDialog.Dispose();
             // Logs are cleared after the update so that traffic from the update does not mix with
             // normal reader logs.
             g_objSDK.CommunicationLogs = "";

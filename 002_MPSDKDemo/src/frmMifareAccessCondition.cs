@@ -52,6 +52,7 @@ namespace MP_SDK_Demo
                 cboBlock2.SelectedIndex = Int32.Parse(regPath.GetValue("Block2").ToString());
                 cboBlock1.SelectedIndex = Int32.Parse(regPath.GetValue("Block1").ToString());
                 cboBlock0.SelectedIndex = Int32.Parse(regPath.GetValue("Block0").ToString());
+                regPath.Close();
             }
         }
 

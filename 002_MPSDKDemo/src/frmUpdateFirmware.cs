@@ -120,14 +120,21 @@ namespace MP_SDK_Demo
             spYModem.Write(byarrData,0,128);
             spYModem.Write(byarrCRC,0,2);
 
-            // There is no catch here, so a timeout while waiting for ACK on block 0 raises an
-            // exception out of the Shown handler.
-            while (true)
-            { 
-                if (spYModem.ReadByte() == ACK)
-                {
-                    break;
+            // A timeout while waiting for ACK on block 0 closes the form, as above.
+            try
+            {
+                while (true)
+                { 
+                    if (spYModem.ReadByte() == ACK)
+                    {
+                        break;
+                    }
                 }
+            }
+            catch {
+                MessageBox.Show("Please try again.", "Caption", System.Windows.Forms.MessageBoxButtons.OK);
+                this.Close();
+                return;
             }
 
 
@@ -173,11 +180,20 @@ namespace MP_SDK_Demo
 
                 try
                 {
+                    // A NAK asks for the block again, up to ten times; after that the read times out.
+                    int i32Retry = 0;
                     while (true)
                     {
-                        if (spYModem.ReadByte() == ACK)
+                        int i32Reply = spYModem.ReadByte();
+                        if (i32Reply == ACK)
                         {
                             break;
+                        }
+                        if (i32Reply == NAK && i32Retry++ < 10)
+                        {
+                            spYModem.Write(byarrBoot, 0, 3);
+                            spYModem.Write(byarrData, 0, 128);
+                            spYModem.Write(byarrCRC, 0, 2);
                         }
                     }
 
@@ -200,38 +216,53 @@ namespace MP_SDK_Demo
                 
             }
             
-              // EOT
-            spYModem.Write(System.Convert.ToString((char)EOT)); // EOT
-            while (true)
+            try
             {
-                if (spYModem.ReadByte() == ACK)
+                  // EOT
+                spYModem.Write(System.Convert.ToString((char)EOT)); // EOT
+                // A receiver may NAK the first EOT to make sure of it; EOT goes again on each NAK,
+                // up to ten times.
+                int i32Retry = 0;
+                while (true)
                 {
-                    break;
+                    int i32Reply = spYModem.ReadByte();
+                    if (i32Reply == ACK)
+                    {
+                        break;
+                    }
+                    if (i32Reply == NAK && i32Retry++ < 10)
+                        spYModem.Write(System.Convert.ToString((char)EOT));
+                }
+
+
+                // Final pack
+
+                for (int j = 0; j < 128; j++) byarrData[j] = 0;
+                byarrCRC = m_byarCRC(byarrData);
+
+                // The closing packet is block 0 filled with zeros, framed the same way as the data
+                // blocks.
+                byarrBoot[1] = 00 ;
+                byarrBoot[2] = 0xff;
+
+
+                spYModem.Write(byarrBoot,0,3);
+                spYModem.Write(byarrData, 0, 128);
+                spYModem.Write(byarrCRC, 0, 2);
+
+                while (true)
+                {
+                    if (spYModem.ReadByte() == ACK)
+                    {
+                        break;
+                    }
                 }
             }
-
-
-            // Final pack
-
-            for (int j = 0; j < 128; j++) byarrData[j] = 0;
-            byarrCRC = m_byarCRC(byarrData);
-
-            // The closing packet is block 0 filled with zeros, framed the same way as the data
-            // blocks.
-            byarrBoot[1] = 00 ;
-            byarrBoot[2] = 0xff;
-
-
-            spYModem.Write(byarrBoot,0,3);
-            spYModem.Write(byarrData, 0, 128);
-            spYModem.Write(byarrCRC, 0, 2);
-
-            while (true)
+            catch
             {
-                if (spYModem.ReadByte() == ACK)
-                {
-                    break;
-                }
+                MessageBox.Show("Please try update bootloader.", "Caption", System.Windows.Forms.MessageBoxButtons.OK);
+                this.Close();
+                return;
             }
 
             labStatus.Text = "Finished";

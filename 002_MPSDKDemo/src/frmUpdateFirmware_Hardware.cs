@@ -207,6 +207,7 @@ namespace MP_SDK_Demo
             {
                 System.Windows.Forms.MessageBox.Show("Try again.", "Caption", MessageBoxButtons.OK);
                 this.Close();
+                return;
             }
 
             // The port is closed and reopened so that it is fresh for the new firmware once it

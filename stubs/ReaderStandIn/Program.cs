@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Threading;
 
 namespace ReaderStandIn
 {
@@ -294,7 +295,7 @@ namespace ReaderStandIn
                 case 0x08:
                     return Le(Math.Max(0, 8192 - m_lstApps.SelectMany(x => x.dicFiles.Values)
                         .Sum(x => x.byType < 2 ? x.byData.Length : x.byType == 2 ? 4 : x.i32RecSize * x.i32MaxRec)));
-                case 0x09: m_lstApps.Clear(); m_objSel = m_objPicc; return null;
+                case 0x09: Thread.Sleep(1000); m_lstApps.Clear(); m_objSel = m_objPicc; return null;  // a card takes about a second to format
                 case 0x0A: m_objSel.byKs = KeySettings(d, 0); return null;
                 case 0x0B:
                     if (!Key(d[0]).SequenceEqual(d.Skip(1).Take(16))) throw Df(0xAE);
@@ -398,7 +399,7 @@ namespace ReaderStandIn
             while (true)
             {
                 int b = Rd();
-                if (b == 0x04) { bEot = true; Send(0x06); continue; }
+                if (b == 0x04) { Send((byte)(bEot ? 0x06 : 0x15)); bEot = true; continue; }  // the first EOT is NAKed to make sure of it
                 if (b != 0x01) continue;
                 byte[] p = RdN(132);
                 bool bGood = (p[0] ^ p[1]) == 0xFF && Crc(p, 2, 128) == (p[130] << 8 | p[131]);
@@ -407,6 +408,7 @@ namespace ReaderStandIn
                     string[] strParts = Encoding.ASCII.GetString(p, 2, 128).Split('\0');
                     i32Size = int.Parse(strParts[1].Split(' ')[0]);
                     Console.Error.WriteLine("ReaderStandIn: receiving " + strParts[0] + ", " + i32Size + " bytes");
+                    if (i32Size > 0x20000) { Send(0x18, 0x18); throw new Exception("image larger than the 128 KiB flash, cancelled"); }
                     Send(0x06);
                 }
                 else if (bGood && bEot && p[0] == 0)
