@@ -36,16 +36,14 @@ namespace MP_SDK_Demo
         /// </summary>
         private void frmFirmwareVersion_Shown(object sender, EventArgs e)
         {
-            string str = g_strFirmware;
-            string[] stra;
             // If there are fewer than three comma-separated fields, the index below throws.
-            stra = str.Split(',');
+            string[] strFields = g_strFirmware.Split(',');
 
-            labProduct.Text = "Product:" + stra[0];
+            labProduct.Text = "Product:" + strFields[0];
             // The file name comes from the third field and the version from the second, so the
             // labels are not filled in field order.
-            labMeaningfulName.Text = "Meaningful FileName:" + stra[2];
-            labVersion.Text = "Version:" + stra[1];
+            labMeaningfulName.Text = "Meaningful FileName:" + strFields[2];
+            labVersion.Text = "Version:" + strFields[1];
         }
 
         private void InitializeComponent()

@@ -194,7 +194,7 @@ namespace MP_SDK_Demo
                         // The result handler's name is spelled differently from the case label.
                         // This case still pairs the linear record file command with its own
                         // handler.
-                        m_vResult_Desfire_CreateLimearRecordFile();
+                        m_vResult_Desfire_CreateLinearRecordFile();
                         break;
                     case "DS_APP_CreateCyclicRecordFile":
                         g_objSDK.Desfire_CreateCyclicRecordFile(m_objDesfire_CreateCyclicRecordFile.GetFileNo(),
@@ -349,9 +349,9 @@ namespace MP_SDK_Demo
             // SerialPort. This keeps the SDK's receive handler from taking bytes that belong to
             // the firmware transfer. It is started again only after the modal dialog closes.
             g_objSDK.StopUartReceiveEvent();
-            objFrmUpdateFirmware.g_ojSDK = g_objSDK;
+            objFrmUpdateFirmware.g_objSDK = g_objSDK;
             objFrmUpdateFirmware.spYModem = spMain;
-            objFrmUpdateFirmware.g_strFlilName = ofdBrowse.FileName;
+            objFrmUpdateFirmware.g_strFileName = ofdBrowse.FileName;
 
             // The baud rate is saved before the update dialog runs and put back afterwards. This
             // is done because the transfer may leave the port at another speed.

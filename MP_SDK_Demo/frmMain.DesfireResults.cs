@@ -155,13 +155,13 @@ namespace MP_SDK_Demo
             /* Response OK */
             if (l_bResponse[5] == 0x01)
             {
-                // l_iMin and l_iMax hold the record counts below. l_iSize is reused for each
-                // multi-byte field in turn.
+                // l_iMaxRecords and l_iCurrentRecord hold the record counts below. l_iSize is reused
+                // for each multi-byte field in turn.
                 int l_iSize = 0;
-                int l_iMin;
-                int l_iMax;
-                int l_i1, l_i2;
-                int l_i3, l_i4;
+                int l_iMaxRecords;
+                int l_iCurrentRecord;
+                int l_iReadAccess, l_iWriteAccess;
+                int l_iReadWriteAccess, l_iChangeAccess;
                 Result.Text = "";
                 Result.Text += "Response OK" + System.Environment.NewLine;
                 // Byte 6 holds the file type. A type outside 0 to 4 prints no type line here and
@@ -186,19 +186,19 @@ namespace MP_SDK_Demo
                 }
                 // Byte 8 packs two access rights, with read in the high nibble and write in the
                 // low nibble. For example, 0x12 gives Read 1 and Write 2.
-                l_i2 = (l_bResponse[8] & 0x0F);
-                l_i1 = (((l_bResponse[8] & 0xF0) >> 4));
+                l_iWriteAccess = (l_bResponse[8] & 0x0F);
+                l_iReadAccess = (((l_bResponse[8] & 0xF0) >> 4));
 
-                Result.Text += "Read Access:" + l_i1 + System.Environment.NewLine;
-                Result.Text += "Write Access:" + l_i2 + System.Environment.NewLine;
+                Result.Text += "Read Access:" + l_iReadAccess + System.Environment.NewLine;
+                Result.Text += "Write Access:" + l_iWriteAccess + System.Environment.NewLine;
 
                 // Byte 7 packs read/write access in its high nibble and change access in its low
                 // nibble. For example, 0xE0 gives Read/Write 14 and Change 0.
-                l_i4 = (l_bResponse[7] & 0x0F);
-                l_i3 = (((l_bResponse[7] & 0xF0) >> 4));
+                l_iChangeAccess = (l_bResponse[7] & 0x0F);
+                l_iReadWriteAccess = (((l_bResponse[7] & 0xF0) >> 4));
 
-                Result.Text += "Read/Write Access:" + l_i3 + System.Environment.NewLine;
-                Result.Text += "Change Access:" + l_i4 + System.Environment.NewLine;
+                Result.Text += "Read/Write Access:" + l_iReadWriteAccess + System.Environment.NewLine;
+                Result.Text += "Change Access:" + l_iChangeAccess + System.Environment.NewLine;
 
                 // From byte 9 on, the layout depends on the file type. All multi-byte fields are
                 // least significant byte first, so the highest byte is added first and shifted up.
@@ -270,23 +270,20 @@ namespace MP_SDK_Demo
                             l_iSize = ((l_iSize << 8));
                             l_iSize += l_bResponse[9];
                             Result.Text += "Record Size:" + l_iSize + System.Environment.NewLine;
-                            // l_iMin holds the max-records field and l_iMax the current count,
-                            // whatever the names suggest. The labels printed below are what the
-                            // user sees.
-                            l_iMin = 0;
-                            l_iMin += l_bResponse[14];
-                            l_iMin = ((l_iMin << 8));
-                            l_iMin += l_bResponse[13];
-                            l_iMin = ((l_iMin << 8));
-                            l_iMin += l_bResponse[12];
-                            Result.Text += "Max Records:" + l_iMin + System.Environment.NewLine;
-                            l_iMax = 0;
-                            l_iMax += l_bResponse[17];
-                            l_iMax = ((l_iMax << 8));
-                            l_iMax += l_bResponse[16];
-                            l_iMax = ((l_iMax << 8));
-                            l_iMax += l_bResponse[15];
-                            Result.Text += "Current Record:" + l_iMax + System.Environment.NewLine;
+                            l_iMaxRecords = 0;
+                            l_iMaxRecords += l_bResponse[14];
+                            l_iMaxRecords = ((l_iMaxRecords << 8));
+                            l_iMaxRecords += l_bResponse[13];
+                            l_iMaxRecords = ((l_iMaxRecords << 8));
+                            l_iMaxRecords += l_bResponse[12];
+                            Result.Text += "Max Records:" + l_iMaxRecords + System.Environment.NewLine;
+                            l_iCurrentRecord = 0;
+                            l_iCurrentRecord += l_bResponse[17];
+                            l_iCurrentRecord = ((l_iCurrentRecord << 8));
+                            l_iCurrentRecord += l_bResponse[16];
+                            l_iCurrentRecord = ((l_iCurrentRecord << 8));
+                            l_iCurrentRecord += l_bResponse[15];
+                            Result.Text += "Current Record:" + l_iCurrentRecord + System.Environment.NewLine;
                         }
                         break;
                 }
@@ -329,7 +326,7 @@ namespace MP_SDK_Demo
             }
         }
 
-        private void m_vResult_Desfire_CreateLimearRecordFile()
+        private void m_vResult_Desfire_CreateLinearRecordFile()
         {
             byte[] l_bResponse = g_objSDK.RxData;
             var Result = m_objDesfire_CreateLinearRecordFile.txtResponse;
@@ -862,7 +859,7 @@ namespace MP_SDK_Demo
             byte[] l_bResponse = g_objSDK.RxData;
             // This list is indexed by bits 6 and 7 of byte 7. Only values 0 to 2 have an entry, so
             // the order of the names must match the bit values.
-            string[] l_sAccess = new String[3] { "(3)DES", "3K3DES", "AES" };
+            string[] l_sCryptoType = new String[3] { "(3)DES", "3K3DES", "AES" };
             var Result = m_objDesfire_GetKeySetting.txtResponse;
             Result.Text = "";
             if (l_bResponse.Length <= 0)
@@ -895,7 +892,7 @@ namespace MP_SDK_Demo
                 // Byte 7 packs the key count in its low nibble and the crypto choice in its top
                 // two bits. For example, 0x83 gives 3 keys and "3K3DES".
                 Result.Text += "Max Number Of Keys:" + (l_bResponse[7] & 0x0f).ToString("")+System.Environment.NewLine;
-                Result.Text += "Authenicate:" + l_sAccess[(l_bResponse[7] >> 6) & 3]+System.Environment.NewLine;
+                Result.Text += "Authenicate:" + l_sCryptoType[(l_bResponse[7] >> 6) & 3]+System.Environment.NewLine;
                 // Byte 6 holds the key settings. The high nibble is the key number needed to
                 // change keys, and bits 3 to 0 are the yes/no flags printed below. Each flag tests
                 // only its own bit.

@@ -24,9 +24,9 @@ namespace MP_SDK_Demo
         private frmISO14443B_Deselect m_objISO14443B_Deselect = new frmISO14443B_Deselect();
         private frmISO14443B_GetUID_Cepas m_objISO14443B_Cepas_GetUID = new frmISO14443B_GetUID_Cepas();
         private frmISO14443B_SRI_GetUID m_objISO14443B_SRI_GetUID = new frmISO14443B_SRI_GetUID();
-        private frmISO14443B_SRI_ReadBlock m_objISO14443_SRI_ReadBlock = new frmISO14443B_SRI_ReadBlock();
-        private frmISO14443B_SRI_WriteBlock m_objISO14443_SRI_WriteBlock = new frmISO14443B_SRI_WriteBlock();
-        private frmISO14443B_PayWave_GetUID m_objISO14443_PayWave_GetUID = new frmISO14443B_PayWave_GetUID();
+        private frmISO14443B_SRI_ReadBlock m_objISO14443B_SRI_ReadBlock = new frmISO14443B_SRI_ReadBlock();
+        private frmISO14443B_SRI_WriteBlock m_objISO14443B_SRI_WriteBlock = new frmISO14443B_SRI_WriteBlock();
+        private frmISO14443B_PayWave_GetUID m_objISO14443B_PayWave_GetUID = new frmISO14443B_PayWave_GetUID();
 
         private frmISO15693_GetUID m_objISO15693_GetUID = new frmISO15693_GetUID();
         private frmISO15693_ReadBlock m_objISO15693_ReadBlock = new frmISO15693_ReadBlock();
@@ -66,7 +66,7 @@ namespace MP_SDK_Demo
         private frmDesfire_AbortTransaction m_objDesfire_AbortTransaction = new frmDesfire_AbortTransaction();
         private frmDesfire_GetValue m_objDesfire_GetValue = new frmDesfire_GetValue();
         private frmDesfire_Credit m_objDesfire_Credit = new frmDesfire_Credit();
-        private frmDesfire_Dedit m_objDesfire_Debit = new frmDesfire_Dedit();
+        private frmDesfire_Debit m_objDesfire_Debit = new frmDesfire_Debit();
         private frmDesfire_LimitedCredit m_objDesfire_LimitedCredit = new frmDesfire_LimitedCredit();
         private frmDesfire_ReadRecords m_objDesfire_ReadRecords = new frmDesfire_ReadRecords();
         private frmDesfire_WriteRecords m_objDesfire_WriteRecords = new frmDesfire_WriteRecords();
@@ -473,7 +473,7 @@ namespace MP_SDK_Demo
             this.btnISO14443A_Command = new System.Windows.Forms.Button();
             this.pnlISO14443B = new System.Windows.Forms.Panel();
             this.groupBox3 = new System.Windows.Forms.GroupBox();
-            this.button4btnISO14443B_SetProtocol = new System.Windows.Forms.Button();
+            this.btnISO14443B_SetProtocol = new System.Windows.Forms.Button();
             this.btnISO14443B_Command = new System.Windows.Forms.Button();
             this.pnlISO15693 = new System.Windows.Forms.Panel();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
@@ -986,7 +986,7 @@ namespace MP_SDK_Demo
             // 
             // groupBox3
             // 
-            this.groupBox3.Controls.Add(this.button4btnISO14443B_SetProtocol);
+            this.groupBox3.Controls.Add(this.btnISO14443B_SetProtocol);
             this.groupBox3.Controls.Add(this.btnISO14443B_Command);
             this.groupBox3.Location = new System.Drawing.Point(277, 268);
             this.groupBox3.Name = "groupBox3";
@@ -995,15 +995,15 @@ namespace MP_SDK_Demo
             this.groupBox3.TabStop = false;
             this.groupBox3.Text = "Command";
             // 
-            // button4btnISO14443B_SetProtocol
+            // btnISO14443B_SetProtocol
             // 
-            this.button4btnISO14443B_SetProtocol.Location = new System.Drawing.Point(6, 18);
-            this.button4btnISO14443B_SetProtocol.Name = "button4btnISO14443B_SetProtocol";
-            this.button4btnISO14443B_SetProtocol.Size = new System.Drawing.Size(90, 25);
-            this.button4btnISO14443B_SetProtocol.TabIndex = 0;
-            this.button4btnISO14443B_SetProtocol.Text = "Set Protocol";
-            this.button4btnISO14443B_SetProtocol.UseVisualStyleBackColor = true;
-            this.button4btnISO14443B_SetProtocol.Click += new System.EventHandler(this.button4btnISO14443B_SetProtocol_Click);
+            this.btnISO14443B_SetProtocol.Location = new System.Drawing.Point(6, 18);
+            this.btnISO14443B_SetProtocol.Name = "btnISO14443B_SetProtocol";
+            this.btnISO14443B_SetProtocol.Size = new System.Drawing.Size(90, 25);
+            this.btnISO14443B_SetProtocol.TabIndex = 0;
+            this.btnISO14443B_SetProtocol.Text = "Set Protocol";
+            this.btnISO14443B_SetProtocol.UseVisualStyleBackColor = true;
+            this.btnISO14443B_SetProtocol.Click += new System.EventHandler(this.btnISO14443B_SetProtocol_Click);
             // 
             // btnISO14443B_Command
             // 

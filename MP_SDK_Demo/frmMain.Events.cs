@@ -171,19 +171,19 @@ namespace MP_SDK_Demo
                     m_objISO14443B_SRI_GetUID.Show();
                     break;
                 case "SRI_Read":
-                    m_objISO14443_SRI_ReadBlock.TopLevel = false;
-                    pnlISO14443B.Controls.Add(m_objISO14443_SRI_ReadBlock);
-                    m_objISO14443_SRI_ReadBlock.Show();
+                    m_objISO14443B_SRI_ReadBlock.TopLevel = false;
+                    pnlISO14443B.Controls.Add(m_objISO14443B_SRI_ReadBlock);
+                    m_objISO14443B_SRI_ReadBlock.Show();
                     break;
                 case "SRI_Write":
-                    m_objISO14443_SRI_WriteBlock.TopLevel = false;
-                    pnlISO14443B.Controls.Add(m_objISO14443_SRI_WriteBlock);
-                    m_objISO14443_SRI_WriteBlock.Show();
+                    m_objISO14443B_SRI_WriteBlock.TopLevel = false;
+                    pnlISO14443B.Controls.Add(m_objISO14443B_SRI_WriteBlock);
+                    m_objISO14443B_SRI_WriteBlock.Show();
                     break;
                 case "PayWave_GetUID":
-                    m_objISO14443_PayWave_GetUID.TopLevel = false;
-                    pnlISO14443B.Controls.Add(m_objISO14443_PayWave_GetUID);
-                    m_objISO14443_PayWave_GetUID.Show();
+                    m_objISO14443B_PayWave_GetUID.TopLevel = false;
+                    pnlISO14443B.Controls.Add(m_objISO14443B_PayWave_GetUID);
+                    m_objISO14443B_PayWave_GetUID.Show();
                     break;
             }
         }
@@ -191,7 +191,7 @@ namespace MP_SDK_Demo
         /// <summary>
         /// Same pattern as the other protocol buttons. Tab index 1 is the ISO14443B tab.
         /// </summary>
-        private void button4btnISO14443B_SetProtocol_Click(object sender, EventArgs e)
+        private void btnISO14443B_SetProtocol_Click(object sender, EventArgs e)
         {
             for (int i = 0; i < tabMain.TabCount; i++)
                 if (tabMain.TabPages[i].Text != "ISO7816")
@@ -251,14 +251,14 @@ namespace MP_SDK_Demo
                         break;
 
                     case "SRI_Read":
-                        g_objSDK.ISO14443B_SRI_Read(m_objISO14443_SRI_ReadBlock.GetBlock());
+                        g_objSDK.ISO14443B_SRI_Read(m_objISO14443B_SRI_ReadBlock.GetBlock());
                         m_vResult_ISO14443B_SRI_Read();
                         break;
 
                     case "SRI_Write":
                         // Block and data both come from the write subform, and the SDK receives
                         // them exactly as given.
-                        g_objSDK.ISO14443B_SRI_Write(m_objISO14443_SRI_WriteBlock.GetBlock(), m_objISO14443_SRI_WriteBlock.GetData());
+                        g_objSDK.ISO14443B_SRI_Write(m_objISO14443B_SRI_WriteBlock.GetBlock(), m_objISO14443B_SRI_WriteBlock.GetData());
                         m_vResult_ISO14443B_SRI_Write();
                         break;
 
@@ -636,7 +636,7 @@ namespace MP_SDK_Demo
 
             frmUpdateFirmware_Hardware frmUpdateFW = new frmUpdateFirmware_Hardware();
             frmUpdateFW.spModem = spMain;
-            frmUpdateFW.g_strFlilName = fileDialog.FileName;
+            frmUpdateFW.g_strFileName = fileDialog.FileName;
 
             // The speed is saved before the update dialog runs, because that dialog may change the
             // port's speed.

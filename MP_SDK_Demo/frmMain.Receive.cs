@@ -54,7 +54,7 @@ namespace MP_SDK_Demo
                         Show_ISO14443B_Result();
                         break;
                     case 2:
-                        Show_ISO15639_Result();
+                        Show_ISO15693_Result();
                         break;
                     case 3:
                         Show_PicoTag_Result();
@@ -120,7 +120,7 @@ namespace MP_SDK_Demo
                 case "DS_APP_DeleteFile": m_vResult_Desfire_DeleteFile(); break;
                 case "DS_APP_CreateBackupDataFile": m_vResult_Desfire_CreateBackupDataFile(); break;
                 case "DS_APP_CreateValueFile": m_vResult_Desfire_CreateValueFile(); break;
-                case "DS_APP_CreateLinearRecordFile": m_vResult_Desfire_CreateLimearRecordFile(); break;
+                case "DS_APP_CreateLinearRecordFile": m_vResult_Desfire_CreateLinearRecordFile(); break;
                 case "DS_APP_CreateCyclicRecordFile": m_vResult_Desfire_CreateCyclicRecordFile(); break;
                 case "DS_APP_GetFileSettings": m_vResult_Desfire_GetFileSetting(); break;
                 case "DS_APP_ChangeFileSettings": m_vResult_Desfire_ChangeFileSetting(); break;
@@ -172,7 +172,7 @@ namespace MP_SDK_Demo
         /// <summary>
         /// This handles the ISO15693 tab, which is index 2.
         /// </summary>
-        private void Show_ISO15639_Result()
+        private void Show_ISO15693_Result()
         {
             try
             {
@@ -241,7 +241,7 @@ namespace MP_SDK_Demo
             string strResult = "";
             baTemp = g_objSDK.RxData;
 
-            TextBox txtReaderResponse = m_objISO14443_PayWave_GetUID.txtResponse;
+            TextBox txtReaderResponse = m_objISO14443B_PayWave_GetUID.txtResponse;
             txtReaderResponse.Text = "";
 
             // An empty reply leaves the box blank. Indexing byte 5 on a reply shorter than six
@@ -483,7 +483,7 @@ namespace MP_SDK_Demo
         private void m_vResult_Desfire_ReadData()
         {
             byte[] baTemp;
-            int iLenth = 0;
+            int iLength = 0;
             baTemp = g_objSDK.RxData;
 
             TextBox txtReaderResponse = m_objDesfire_ReadData.txtResponse;
@@ -513,20 +513,17 @@ namespace MP_SDK_Demo
                 // The payload length is the big-endian 16-bit value in bytes 1 and 2, minus 3 for
                 // the bytes that precede the data but are counted in that field. For example, 0x00
                 // and 0x13 give 19 - 3 = 16 data bytes, read from index 6 onward.
-                iLenth = baTemp[1];
-                iLenth <<= 8;
-                iLenth += baTemp[2];
-                iLenth -= 3;
+                iLength = baTemp[1];
+                iLength <<= 8;
+                iLength += baTemp[2];
+                iLength -= 3;
                 if (baTemp[5] == 0x01)
                 {
                     txtReaderResponse.Text = "";
                     txtReaderResponse.Text = txtReaderResponse.Text + "Response OK" + Environment.NewLine;
 
-                    // This record count is read from the ReadRecords form but is not used in
-                    // building the data text.
-                    int iRecordSize = m_objDesfire_ReadRecords.GetRecords();
                     string strBuf = "";
-                    for (int i = 0; i < iLenth; i++)
+                    for (int i = 0; i < iLength; i++)
                         strBuf += baTemp[6 + i].ToString("X2");
                     txtReaderResponse.Text = txtReaderResponse.Text + "Data:" + strBuf + Environment.NewLine;
                 }
@@ -642,7 +639,7 @@ namespace MP_SDK_Demo
         private void m_vResult_Desfire_ReadRecords()
         {
             byte[] baTemp;
-            int iLenth = 0;
+            int iLength = 0;
             baTemp = g_objSDK.RxData;
 
             TextBox txtReaderResponse = m_objDesfire_ReadRecords.txtResponse;
@@ -671,10 +668,10 @@ namespace MP_SDK_Demo
             {
                 // The length is built the same way as in ReadData: the big-endian bytes 1 and 2,
                 // minus 3, give the total data bytes starting at index 6.
-                iLenth = baTemp[1];
-                iLenth <<= 8;
-                iLenth += baTemp[2];
-                iLenth -= 3;
+                iLength = baTemp[1];
+                iLength <<= 8;
+                iLength += baTemp[2];
+                iLength -= 3;
                 if (baTemp[5] == 0x01)
                 {
                     txtReaderResponse.Text = "";
@@ -682,23 +679,23 @@ namespace MP_SDK_Demo
 
                     // GetRecords returns the number of records requested on the ReadRecords form.
                     // The total data length is split evenly across that many records.
-                    int iRecordSize = m_objDesfire_ReadRecords.GetRecords();
+                    int iRecordCount = m_objDesfire_ReadRecords.GetRecords();
                     // A count of zero reads all records, whose size is not known here, so their
                     // data is printed on one line as Record 0.
-                    if (iRecordSize == 0)
-                        iRecordSize = 1;
+                    if (iRecordCount == 0)
+                        iRecordCount = 1;
                     // For example, 24 data bytes and 3 records give 8 bytes per record, printed as
                     // Record 0 to Record 2.
-                    iLenth /= iRecordSize;
+                    iLength /= iRecordCount;
                     // The outer loop runs once per record, and the inner loop runs once per byte
                     // of a record. The offset 6 + i * size + j walks the records one after
                     // another.
-                    for (int i = 0; i < iRecordSize; i++)
+                    for (int i = 0; i < iRecordCount; i++)
                     {
                         string strBuf = "";
-                        for (int j = 0; j < iLenth; j++)
+                        for (int j = 0; j < iLength; j++)
                         {
-                            strBuf += baTemp[6 + (i * iLenth) + j].ToString("X2");
+                            strBuf += baTemp[6 + (i * iLength) + j].ToString("X2");
                         }
                         txtReaderResponse.Text = txtReaderResponse.Text + "Record " + i.ToString() + ":" + strBuf + Environment.NewLine;
                     }
@@ -814,7 +811,7 @@ namespace MP_SDK_Demo
         private void m_vResult_Desfire_GetValue()
         {
             byte[] baTemp;
-            uint uiLength = 0;
+            uint uiValue = 0;
             baTemp = g_objSDK.RxData;
 
             TextBox txtReaderResponse = m_objDesfire_GetValue.txtResponse;
@@ -848,16 +845,16 @@ namespace MP_SDK_Demo
                 // significant. For example, bytes 6 to 9 of 0x10 0x27 0x00 0x00 give 0x00002710 =
                 // 10000. Each shift moves the bytes added so far up by one byte before the next
                 // lower byte is added.
-                uiLength += baTemp[9];
-                uiLength <<= 8;
-                uiLength += baTemp[8];
-                uiLength <<= 8;
-                uiLength += baTemp[7];
-                uiLength <<= 8;
-                uiLength += baTemp[6];
+                uiValue += baTemp[9];
+                uiValue <<= 8;
+                uiValue += baTemp[8];
+                uiValue <<= 8;
+                uiValue += baTemp[7];
+                uiValue <<= 8;
+                uiValue += baTemp[6];
                 // The value is a signed 32-bit number, so a value with the top bit set is shown
                 // as a negative one.
-                txtReaderResponse.Text = txtReaderResponse.Text + "Value:" + (int)uiLength + Environment.NewLine;
+                txtReaderResponse.Text = txtReaderResponse.Text + "Value:" + (int)uiValue + Environment.NewLine;
             }
         }
     }

@@ -154,7 +154,7 @@ namespace MP_SDK_Demo
         private void m_vResult_ISO7816_APDU()
         {
             byte[] byData;
-            string strATR = "";
+            string strData = "";
 
             byData = g_objSDK.RxData;
             TextBox objTxtBox = m_objISO7816_APDU.txtResponse;
@@ -188,9 +188,9 @@ namespace MP_SDK_Demo
                 // Same layout as the ATR reply: the data starts at index 6 and its length is
                 // byData[2] - 3. The APDU response bytes are shown as a single hex string.
                 for (int i = 0; i < byData[2] - 3; i++)
-                    strATR += byData[i + 6].ToString("X2");
+                    strData += byData[i + 6].ToString("X2");
 
-                objTxtBox.Text = objTxtBox.Text + "Data:" + strATR + Environment.NewLine;
+                objTxtBox.Text = objTxtBox.Text + "Data:" + strData + Environment.NewLine;
             }
         }
         #endregion
@@ -236,14 +236,14 @@ namespace MP_SDK_Demo
                 // The health card reply is read at fixed offsets from the frame start: card ID at
                 // 6 (12 bytes), name from 18, personal ID at 38 (10 bytes), birthday at 48, 51 and
                 // 53, and sex at 55, so the reply must hold at least 56 bytes.
-                objTxtBox.Text = objTxtBox.Text + "Card ID:" + System.Text.ASCIIEncoding.Default.GetString(byData, 6, 12) + Environment.NewLine;  
-                objTxtBox.Text = objTxtBox.Text + "Personal ID:" + System.Text.ASCIIEncoding.Default.GetString(byData, 38, 10) + Environment.NewLine;
+                objTxtBox.Text = objTxtBox.Text + "Card ID:" + Encoding.Default.GetString(byData, 6, 12) + Environment.NewLine;  
+                objTxtBox.Text = objTxtBox.Text + "Personal ID:" + Encoding.Default.GetString(byData, 38, 10) + Environment.NewLine;
                 // The birthday is printed as three characters, two characters and two characters
                 // joined by slashes, taken straight from the card without any date parsing.
-                objTxtBox.Text = objTxtBox.Text + "Birthday:" + System.Text.ASCIIEncoding.Default.GetString(byData, 48, 3) + "/" + System.Text.ASCIIEncoding.Default.GetString(byData, 51, 2) + "/" + System.Text.ASCIIEncoding.Default.GetString(byData, 53, 2) + Environment.NewLine;
+                objTxtBox.Text = objTxtBox.Text + "Birthday:" + Encoding.Default.GetString(byData, 48, 3) + "/" + Encoding.Default.GetString(byData, 51, 2) + "/" + Encoding.Default.GetString(byData, 53, 2) + Environment.NewLine;
                 // Any sex byte other than the ASCII character M is shown as Female, including
                 // blanks or unexpected values.
-                objTxtBox.Text = objTxtBox.Text + "Sex:" + (System.Text.ASCIIEncoding.Default.GetString(byData, 55, 1) == "M" ? "Male" : "Female")  + Environment.NewLine;
+                objTxtBox.Text = objTxtBox.Text + "Sex:" + (Encoding.Default.GetString(byData, 55, 1) == "M" ? "Male" : "Female")  + Environment.NewLine;
 
                 // The name field starts at offset 18, right after the 12-byte card ID that begins
                 // at offset 6.
@@ -260,7 +260,7 @@ namespace MP_SDK_Demo
 
                     // Each two-byte pair is decoded with Windows code page 950. Decoding the pairs
                     // one at a time keeps each double-byte character whole.
-                    strName += System.Text.ASCIIEncoding.GetEncoding(950).GetString(byData, i, 2);
+                    strName += Encoding.GetEncoding(950).GetString(byData, i, 2);
                     i = i + 2;
                 }
 
@@ -358,7 +358,7 @@ namespace MP_SDK_Demo
         private void m_vResult_ISO14443B_APDU()
         {
             byte[] byData;
-            string strUID = "";
+            string strData = "";
 
             byData = g_objSDK.RxData;
             TextBox objTxtBox = m_objISO14443B_APDU.txtResponse;
@@ -387,9 +387,9 @@ namespace MP_SDK_Demo
                 objTxtBox.Text = objTxtBox.Text + "Response OK" + Environment.NewLine;
 
                 for (int i = 0; i < byData[2] - 3; i++)
-                    strUID += byData[i + 6].ToString("X2");
+                    strData += byData[i + 6].ToString("X2");
 
-                objTxtBox.Text = objTxtBox.Text + "Data:" + strUID + Environment.NewLine;
+                objTxtBox.Text = objTxtBox.Text + "Data:" + strData + Environment.NewLine;
             }
         }
         #endregion
@@ -524,7 +524,7 @@ namespace MP_SDK_Demo
             string strData = "";
 
             byData = g_objSDK.RxData;
-            TextBox objTxtBox = m_objISO14443_SRI_ReadBlock.txtResponse;
+            TextBox objTxtBox = m_objISO14443B_SRI_ReadBlock.txtResponse;
 
             objTxtBox.Text = "";
             if (byData.Length <= 0)
@@ -565,7 +565,7 @@ namespace MP_SDK_Demo
             // A write reply carries only the status byte, so success is reported without data.
             byte[] byData;
             byData = g_objSDK.RxData;
-            TextBox objTxtBox = m_objISO14443_SRI_WriteBlock.txtResponse;
+            TextBox objTxtBox = m_objISO14443B_SRI_WriteBlock.txtResponse;
 
             objTxtBox.Text = "";
             if (byData.Length <= 0)
@@ -1127,7 +1127,7 @@ namespace MP_SDK_Demo
             }
         }
         #endregion
-        #region (ISO14443A Ultralight WriteMifare)
+        #region (ISO14443A Ultralight WritePage)
         /// <summary>
         /// Get ISO14443A Ultralight Write Page responese
         /// </summary>
@@ -1241,7 +1241,7 @@ namespace MP_SDK_Demo
             }
         }
         #endregion
-        #region (ISO14443A UltralightC WriteMifare)
+        #region (ISO14443A UltralightC WritePage)
         /// <summary>
         /// Get ISO14443A UltralightC Write Page responese
         /// </summary>
@@ -1322,7 +1322,7 @@ namespace MP_SDK_Demo
         }
         #endregion
 
-        #region (Port menu clock event procedure)
+        #region (Port menu click event procedure)
         /// <summary>
         /// Menu event - After click port select item
         /// </summary>

@@ -38,7 +38,7 @@ namespace MP_SDK_Demo
         private Panel pnlISO14443B;
         private GroupBox groupBox3;
         private Button btnISO14443B_Command;
-        private Button button4btnISO14443B_SetProtocol;
+        private Button btnISO14443B_SetProtocol;
         private Panel pnlISO15693;
         private GroupBox groupBox2;
         private Button btnISO15693_Command;

@@ -169,9 +169,9 @@ namespace MP_SDK_Demo
         {
             txtData.Text = strValue;
             byte[] byValue = new byte[4];
-            byte b3_C2;
-            byte b2_C1;
-            byte b1_C1;
+            byte bC1;
+            byte bC2;
+            byte bC3;
             byte bValue;
             int b0_ac = 0;
             int b1_ac = 0;
@@ -204,12 +204,12 @@ namespace MP_SDK_Demo
             // F, then 0xFF, then ~ gives 0x00.
             bValue = (byte)((byValue[0] & 0x0F) + 0xF0);
             bValue = (byte)(~bValue);
-            // b3_C2 receives byte 7's high nibble, which holds the C1 bits with block 3 at bit 3
+            // bC1 receives byte 7's high nibble, which holds the C1 bits with block 3 at bit 3
             // and block 0 at bit 0.
-            b3_C2 = (byte)(byValue[1] >> 4);
-            b3_C2 &= 0x0F;
+            bC1 = (byte)(byValue[1] >> 4);
+            bC1 &= 0x0F;
 
-            if (b3_C2 != bValue)
+            if (bC1 != bValue)
             {
                 txtResult.Text = "Not Correct Value Of Trailer";
                 return;
@@ -218,8 +218,8 @@ namespace MP_SDK_Demo
             // Byte 6's high nibble holds the inverted C2 bits and must mirror byte 8's low nibble.
             bValue = (byte)((byValue[0] >> 4) + 0xF0);
             bValue = (byte)(~bValue);
-            b2_C1 = (byte)(byValue[2] & 0x0F);
-            if (b2_C1 != bValue)
+            bC2 = (byte)(byValue[2] & 0x0F);
+            if (bC2 != bValue)
             {
                 txtResult.Text = "Not Correct Value Of Trailer";
                 return;
@@ -228,9 +228,9 @@ namespace MP_SDK_Demo
             // Byte 7's low nibble holds the inverted C3 bits and must mirror byte 8's high nibble.
             bValue = (byte)((byValue[1] & 0x0F) + 0xF0);
             bValue = (byte)(~bValue);
-            b1_C1 = (byte)(byValue[2] >> 4);
-            b1_C1 &= 0x0F;
-            if (b1_C1 != bValue)
+            bC3 = (byte)(byValue[2] >> 4);
+            bC3 &= 0x0F;
+            if (bC3 != bValue)
             {
                 txtResult.Text = "Not Correct Value Of Trailer";
                 return;
@@ -239,57 +239,57 @@ namespace MP_SDK_Demo
             // Each block's code is rebuilt as C1C2C3, read as a 3-bit number from bit n of the
             // three nibbles, where n is the block number. For 0xFF 0x07 0x80 the nibbles are C1=0,
             // C2=0 and C3=8, so b3_ac is 1 and the other blocks are 0.
-            bValue = (byte)(b3_C2 >> 3);
+            bValue = (byte)(bC1 >> 3);
             bValue &= 0x01;
             b3_ac = b3_ac + bValue;
             b3_ac <<= 1;
 
-            bValue = (byte)(b2_C1 >> 3);
+            bValue = (byte)(bC2 >> 3);
             bValue &= 0x01;
             b3_ac = b3_ac + bValue;
             b3_ac <<= 1;
 
-            bValue = (byte)(b1_C1 >> 3);
+            bValue = (byte)(bC3 >> 3);
             bValue &= 0x01;
             b3_ac = b3_ac + bValue;
             // --------- //
-            bValue = (byte)(b3_C2 >> 2);
+            bValue = (byte)(bC1 >> 2);
             bValue &= 0x01;
             b2_ac = b2_ac + bValue;
             b2_ac <<= 1;
 
-            bValue = (byte)(b2_C1 >> 2);
+            bValue = (byte)(bC2 >> 2);
             bValue &= 0x01;
             b2_ac = b2_ac + bValue;
             b2_ac <<= 1;
 
-            bValue = (byte)(b1_C1 >> 2);
+            bValue = (byte)(bC3 >> 2);
             bValue &= 0x01;
             b2_ac = b2_ac + bValue;
             // --------- //
-            bValue = (byte)(b3_C2 >> 1);
+            bValue = (byte)(bC1 >> 1);
             bValue &= 0x01;
             b1_ac = b1_ac + bValue;
             b1_ac <<= 1;
 
-            bValue = (byte)(b2_C1 >> 1);
+            bValue = (byte)(bC2 >> 1);
             bValue &= 0x01;
             b1_ac = b1_ac + bValue;
             b1_ac <<= 1;
 
-            bValue = (byte)(b1_C1 >> 1);
+            bValue = (byte)(bC3 >> 1);
             bValue &= 0x01;
             b1_ac = b1_ac + bValue;
             // --------- //
-            bValue = (byte)(b3_C2 & 0x01);
+            bValue = (byte)(bC1 & 0x01);
             b0_ac = b0_ac + bValue;
             b0_ac <<= 1;
 
-            bValue = (byte)(b2_C1 & 0x01);
+            bValue = (byte)(bC2 & 0x01);
             b0_ac = b0_ac + bValue;
             b0_ac <<= 1;
 
-            bValue = (byte)(b1_C1 & 0x01);
+            bValue = (byte)(bC3 & 0x01);
             b0_ac = b0_ac + bValue;
             // --------- //
 

@@ -10,7 +10,7 @@ using libMpSDK;
 namespace MP_SDK_Demo
 {
     /// <summary>
-    /// Shows progress while it switches the device into boot mode and sends g_strFlilName over
+    /// Shows progress while it switches the device into boot mode and sends g_strFileName over
     /// spYModem as XMODEM-CRC style 128-byte blocks.
     /// </summary>
     public class frmUpdateFirmware : System.Windows.Forms.Form
@@ -21,9 +21,9 @@ namespace MP_SDK_Demo
             InitializeComponent();
         }
 
-        public string g_strFlilName = "";
+        public string g_strFileName = "";
         public System.IO.Ports.SerialPort spYModem;
-        public cls_MP_SDK g_ojSDK;
+        public cls_MP_SDK g_objSDK;
 
         private void frmUpdateFirmware_Shown(object sender, EventArgs e)
         {
@@ -93,7 +93,7 @@ namespace MP_SDK_Demo
 
             string strFileName = "ROM-T1285.bin";
 
-            byte[] byarrFileData = System.IO.File.ReadAllBytes(g_strFlilName);
+            byte[] byarrFileData = System.IO.File.ReadAllBytes(g_strFileName);
             int intLen = byarrFileData.Length;
             string strFileSize = intLen.ToString();
 

@@ -8,7 +8,7 @@ namespace MP_SDK_Demo
     public partial class frmUpdateFirmware_Hardware : Form
     {
         public System.IO.Ports.SerialPort spModem;
-        public string g_strFlilName = "";
+        public string g_strFileName = "";
 
         public frmUpdateFirmware_Hardware()
         {
@@ -34,10 +34,10 @@ namespace MP_SDK_Demo
             labStatus.Refresh();
 
             //read firmware file
-            byte[] byarData = System.IO.File.ReadAllBytes(g_strFlilName);
+            byte[] byarrFileData = System.IO.File.ReadAllBytes(g_strFileName);
 
             //size
-            Int32 i32Size = byarData.Length;
+            Int32 i32Size = byarrFileData.Length;
 
             //handshake              
             try
@@ -118,7 +118,7 @@ namespace MP_SDK_Demo
                     byarrData[2] = BitConverter.GetBytes(ui32Addr)[1];
                     byarrData[3] = BitConverter.GetBytes(ui32Addr)[0];
                     // The checksum of the four address bytes is the XOR of all four.
-                    byarrData[4] = this.m_byarCRC(byarrData, 4);
+                    byarrData[4] = this.m_byChecksum(byarrData, 4);
                     spModem.Write(byarrData, 0, 5);
 
                     bData = (byte)spModem.ReadByte();
@@ -136,13 +136,13 @@ namespace MP_SDK_Demo
                     // The length byte sent is count minus one, so the loops and offsets below add
                     // 1 back; 252 goes out as 251.
                     byarrData[0]--;
-                    for (int i = 0; i < byarrData[0] + 1; i++) byarrData[1 + i] = byarData[ui32Offset + i];
+                    for (int i = 0; i < byarrData[0] + 1; i++) byarrData[1 + i] = byarrFileData[ui32Offset + i];
                     // The checksum is the XOR of the length byte and every data byte, so it covers
                     // count + 1 bytes.
-                    byte bCRC = this.m_byarCRC(byarrData, byarrData[0] + 2);
+                    byte bChecksum = this.m_byChecksum(byarrData, byarrData[0] + 2);
                     // The checksum goes right after the last data byte, at index count + 1, and
                     // the frame written is count + 2 bytes long.
-                    byarrData[byarrData[0] + 2] = bCRC;
+                    byarrData[byarrData[0] + 2] = bChecksum;
                     spModem.Write(byarrData, 0, byarrData[0] + 3);
 
                     bData = (byte)spModem.ReadByte();
@@ -221,13 +221,13 @@ namespace MP_SDK_Demo
         /// <summary>
         /// XOR of the first i32Size bytes; an empty range gives 0.
         /// </summary>
-        private byte m_byarCRC(byte[] byarrData, int i32Size)
+        private byte m_byChecksum(byte[] byarrData, int i32Size)
         {
-            byte bCRC = 0;
+            byte bChecksum = 0;
 
-            for (int i = 0; i < i32Size; i++) bCRC ^= byarrData[i];
+            for (int i = 0; i < i32Size; i++) bChecksum ^= byarrData[i];
 
-            return bCRC;
+            return bChecksum;
         }
     }
 }
