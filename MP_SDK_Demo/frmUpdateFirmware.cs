@@ -57,15 +57,14 @@ namespace MP_SDK_Demo
             // Xmodem_crc check mode
             for (int j = 0; j < 128; j++) byarrData[j] = 0;
 
-            spYModem.Write(System.Convert.ToString('\x0D'));
+            spYModem.Write("\r");
 
             // Reads and discards whatever the device sends after the carriage return. The loop
             // only ends when a read times out after 3000 ms.
             while (true)
             {
                 try {
-                        byte[] byarr = new byte[2];
-                        byarr[0] = System.Convert.ToByte(spYModem.ReadByte());
+                        spYModem.ReadByte();
                     }
                 catch{
                         break;
@@ -79,7 +78,7 @@ namespace MP_SDK_Demo
             {
                 try
                 {
-                    if (spYModem.ReadByte() == 'C')
+                    if (spYModem.ReadByte() == C)
                     {
                         break;
                     }
@@ -94,14 +93,13 @@ namespace MP_SDK_Demo
             string strFileName = "ROM-T1285.bin";
 
             byte[] byarrFileData = System.IO.File.ReadAllBytes(g_strFileName);
-            int intLen = byarrFileData.Length;
-            string strFileSize = intLen.ToString();
+            string strFileSize = byarrFileData.Length.ToString();
 
             int k = 0;
             //Copy the File name
             for (int i = 0; i < strFileName.Length; i++)
             {
-                byarrData[k] = System.Convert.ToByte(System.Convert.ToChar(strFileName.Substring(i, 1)));
+                byarrData[k] = (byte)strFileName[i];
                 k++;
             }
             // Skipping one slot leaves the zero separator between the name and the size.
@@ -110,7 +108,7 @@ namespace MP_SDK_Demo
             //Copy the File size
             for (int i = 0; i < strFileSize.Length; i++)
             {
-                byarrData[k] = System.Convert.ToByte(System.Convert.ToChar(strFileSize.Substring(i, 1)));
+                byarrData[k] = (byte)strFileSize[i];
                 k++;
             }
 
@@ -171,8 +169,8 @@ namespace MP_SDK_Demo
 
                 // The block header is SOH, the block number and its complement. Block 1 goes out
                 // as 01 FE, and the number wraps from 255 to 0.
-                byarrBoot[1] = System.Convert.ToByte(SOH_NO);
-                byarrBoot[2] = System.Convert.ToByte(255 - SOH_NO);
+                byarrBoot[1] = SOH_NO;
+                byarrBoot[2] = (byte)(255 - SOH_NO);
 
                 spYModem.Write(byarrBoot, 0, 3);
                 spYModem.Write(byarrData, 0, 128);
@@ -278,13 +276,13 @@ namespace MP_SDK_Demo
         }
 
 
-        private const byte SOH = (byte)1;
-        private const byte STX = (byte)2;
-        private const byte EOT = (byte)4;
-        private const byte ACK = (byte)6;
-        private const byte NAK = (byte)21;
-        private const byte CAN = (byte)24;
-        private const byte C = (byte)67;
+        private const byte SOH = 1;
+        private const byte STX = 2;
+        private const byte EOT = 4;
+        private const byte ACK = 6;
+        private const byte NAK = 21;
+        private const byte CAN = 24;
+        private const byte C = 67;
 
 
         // CRC16_check
