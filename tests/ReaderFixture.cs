@@ -17,7 +17,7 @@ namespace MPSDK.Tests
     public sealed class ReaderFixture : IDisposable
     {
         public static readonly string[] g_strTrees = { "trvISO14443A", "trvISO14443B", "trvISO15693", "trvPicoTag", "trvFelica", "trvISO7816", "trvP2P" };
-        public static readonly string[] g_strCommands = { "btnISO14443A_Command", "btnISO14443B_Command", "btnISO15693_Command", "btnISOPicoTag_Command", "btnISOFelica_Command", "btnISO7816_Command", "btnP2P_Command" };
+        public static readonly string[] g_strCommands = { "btnISO14443A_Command", "btnISO14443B_Command", "btnISO15693_Command", "btnPicoTag_Command", "btnFelica_Command", "btnISO7816_Command", "btnP2P_Command" };
         public static readonly string[] g_strSetProtocols = { "btnISO14443A_SetProtocol", "btnISO14443B_SetProtocol", "btnISO15693_SetProtocol", "btnPicoTag_SetProtocol", "btnFelica_SetProtocol", null, "btnP2P_SetProtocol" };
 
         public readonly string g_strPort = Environment.GetEnvironmentVariable("READER_TEST_PORT") ?? "/dev/ttyUSB7";

@@ -8,12 +8,12 @@ using Xunit;
 
 namespace MPSDK.Tests
 {
-    /// <summary>The jobs of the menus, the ports and the log.</summary>
+    /// <summary>The menus, the ports and the log.</summary>
     [Collection("Reader")]
-    public class GeneralJobTests
+    public class GeneralTests
     {
         private readonly ReaderFixture m_objR;
-        public GeneralJobTests(ReaderFixture objR) { m_objR = objR; }
+        public GeneralTests(ReaderFixture objR) { m_objR = objR; }
 
         private string Status { get { return m_objR.Ui(() => m_objR.F<ToolStripStatusLabel>("labStatus").Text); } }
 

@@ -3,15 +3,15 @@ using Xunit;
 
 namespace MPSDK.Tests
 {
-    /// <summary>The DESFire jobs of the ISO14443A tab: PICC, security, files and data.</summary>
+    /// <summary>The DESFire commands of the ISO14443A tab: PICC, security, files and data.</summary>
     [Collection("Reader")]
-    public class DesfireJobTests
+    public class DesfireTests
     {
         private static readonly string NL = Environment.NewLine;
         private const string OK = "Response OK";
         private const string ZeroKey = "00000000000000000000000000000000";
         private readonly ReaderFixture m_objR;
-        public DesfireJobTests(ReaderFixture objR) { m_objR = objR; }
+        public DesfireTests(ReaderFixture objR) { m_objR = objR; }
 
         private string Run(string strNode, params string[] strInputs) { return m_objR.Run(0, strNode, strInputs); }
 

@@ -4,14 +4,14 @@ using Xunit;
 
 namespace MPSDK.Tests
 {
-    /// <summary>The card jobs of every tab, run through the tree, the parameter form and Command.</summary>
+    /// <summary>The card commands of every tab, run through the tree, the parameter form and Command.</summary>
     [Collection("Reader")]
-    public class CardJobTests
+    public class CardTests
     {
         private static readonly string NL = Environment.NewLine;
         private const string OK = "Response OK";
         private readonly ReaderFixture m_objR;
-        public CardJobTests(ReaderFixture objR) { m_objR = objR; }
+        public CardTests(ReaderFixture objR) { m_objR = objR; }
 
         [Fact]
         public void ISO14443A_GetUidRatsApduDeselect()
