@@ -17,16 +17,16 @@ namespace MP_SDK_Demo
         /// <param name="e">The event data.</param>
         private void btnISO14443A_Command_Click(object sender, EventArgs e)
         {
-            // This clears the protocol-setting flag that the ISO15693 protocol button sets. Result
+            // This clears the protocol-setting flag that the Set Protocol buttons set. Result
             // handlers called below run with the flag false, so they treat the reply as a command
             // result rather than a protocol-select reply.
             m_bSettingProtocol = false;
             // Focus is moved to the tree so its SelectedNode is the node used below.
             trvISO14443A.Focus();
 
-            // Every failure is swallowed. This includes a null SelectedNode when nothing is picked
-            // and any exception thrown by an SDK call, a parameter form getter, or a result
-            // handler. Nothing tells the user that the command failed.
+            // Every failure is shown in a message box. This includes a null SelectedNode when
+            // nothing is picked and any exception thrown by an SDK call, a parameter form getter,
+            // or a result handler.
             try
             {
                 // The case labels must match the tree node names exactly. They also must match the

@@ -482,13 +482,13 @@ namespace MP_SDK_Demo
             this.pnlPicoTag = new System.Windows.Forms.Panel();
             this.groupBox4 = new System.Windows.Forms.GroupBox();
             this.btnPicoTag_SetProtocol = new System.Windows.Forms.Button();
-            this.btnISOPicoTag_Command = new System.Windows.Forms.Button();
+            this.btnPicoTag_Command = new System.Windows.Forms.Button();
             this.rdoISO15693 = new System.Windows.Forms.RadioButton();
             this.rdoISO14443B = new System.Windows.Forms.RadioButton();
             this.pnlFelica = new System.Windows.Forms.Panel();
             this.groupBox5 = new System.Windows.Forms.GroupBox();
             this.btnFelica_SetProtocol = new System.Windows.Forms.Button();
-            this.btnISOFelica_Command = new System.Windows.Forms.Button();
+            this.btnFelica_Command = new System.Windows.Forms.Button();
             this.ISO7816 = new System.Windows.Forms.TabPage();
             this.trvISO7816 = new System.Windows.Forms.TreeView();
             this.pnlISO7816 = new System.Windows.Forms.Panel();
@@ -1063,7 +1063,7 @@ namespace MP_SDK_Demo
             // groupBox4
             // 
             this.groupBox4.Controls.Add(this.btnPicoTag_SetProtocol);
-            this.groupBox4.Controls.Add(this.btnISOPicoTag_Command);
+            this.groupBox4.Controls.Add(this.btnPicoTag_Command);
             this.groupBox4.Controls.Add(this.rdoISO15693);
             this.groupBox4.Controls.Add(this.rdoISO14443B);
             this.groupBox4.Location = new System.Drawing.Point(277, 268);
@@ -1083,15 +1083,15 @@ namespace MP_SDK_Demo
             this.btnPicoTag_SetProtocol.UseVisualStyleBackColor = true;
             this.btnPicoTag_SetProtocol.Click += new System.EventHandler(this.btnPicoTag_SetProtocol_Click);
             // 
-            // btnISOPicoTag_Command
+            // btnPicoTag_Command
             // 
-            this.btnISOPicoTag_Command.Location = new System.Drawing.Point(256, 18);
-            this.btnISOPicoTag_Command.Name = "btnISOPicoTag_Command";
-            this.btnISOPicoTag_Command.Size = new System.Drawing.Size(90, 25);
-            this.btnISOPicoTag_Command.TabIndex = 3;
-            this.btnISOPicoTag_Command.Text = "Command";
-            this.btnISOPicoTag_Command.UseVisualStyleBackColor = true;
-            this.btnISOPicoTag_Command.Click += new System.EventHandler(this.btnISOPicoTag_Command_Click);
+            this.btnPicoTag_Command.Location = new System.Drawing.Point(256, 18);
+            this.btnPicoTag_Command.Name = "btnPicoTag_Command";
+            this.btnPicoTag_Command.Size = new System.Drawing.Size(90, 25);
+            this.btnPicoTag_Command.TabIndex = 3;
+            this.btnPicoTag_Command.Text = "Command";
+            this.btnPicoTag_Command.UseVisualStyleBackColor = true;
+            this.btnPicoTag_Command.Click += new System.EventHandler(this.btnPicoTag_Command_Click);
             // 
             // rdoISO15693
             // 
@@ -1123,7 +1123,7 @@ namespace MP_SDK_Demo
             // groupBox5
             // 
             this.groupBox5.Controls.Add(this.btnFelica_SetProtocol);
-            this.groupBox5.Controls.Add(this.btnISOFelica_Command);
+            this.groupBox5.Controls.Add(this.btnFelica_Command);
             this.groupBox5.Location = new System.Drawing.Point(277, 268);
             this.groupBox5.Name = "groupBox5";
             this.groupBox5.Size = new System.Drawing.Size(352, 51);
@@ -1141,15 +1141,15 @@ namespace MP_SDK_Demo
             this.btnFelica_SetProtocol.UseVisualStyleBackColor = true;
             this.btnFelica_SetProtocol.Click += new System.EventHandler(this.btnFelica_SetProtocol_Click);
             // 
-            // btnISOFelica_Command
+            // btnFelica_Command
             // 
-            this.btnISOFelica_Command.Location = new System.Drawing.Point(256, 18);
-            this.btnISOFelica_Command.Name = "btnISOFelica_Command";
-            this.btnISOFelica_Command.Size = new System.Drawing.Size(90, 25);
-            this.btnISOFelica_Command.TabIndex = 3;
-            this.btnISOFelica_Command.Text = "Command";
-            this.btnISOFelica_Command.UseVisualStyleBackColor = true;
-            this.btnISOFelica_Command.Click += new System.EventHandler(this.btnISOFelica_Command_Click);
+            this.btnFelica_Command.Location = new System.Drawing.Point(256, 18);
+            this.btnFelica_Command.Name = "btnFelica_Command";
+            this.btnFelica_Command.Size = new System.Drawing.Size(90, 25);
+            this.btnFelica_Command.TabIndex = 3;
+            this.btnFelica_Command.Text = "Command";
+            this.btnFelica_Command.UseVisualStyleBackColor = true;
+            this.btnFelica_Command.Click += new System.EventHandler(this.btnFelica_Command_Click);
             // 
             // ISO7816
             // 

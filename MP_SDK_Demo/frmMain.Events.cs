@@ -105,7 +105,7 @@ namespace MP_SDK_Demo
         /// Runs the command for the selected tree node and then shows its result in the matching
         /// subform.
         /// </summary>
-        private void btnISOPicoTag_Command_Click(object sender, EventArgs e)
+        private void btnPicoTag_Command_Click(object sender, EventArgs e)
         {
             // Cleared before sending, so the reply is handled as a command result rather than as a
             // protocol change.
@@ -322,7 +322,7 @@ namespace MP_SDK_Demo
             m_bSettingProtocol = false;
             // The same buffer is reused for each reply. It always refers to the reply of the most
             // recent command.
-            byte[] ch_Recieve = null;
+            byte[] byResponse = null;
             TextBox txtControl;
 
             //遞卡驗證
@@ -358,29 +358,29 @@ namespace MP_SDK_Demo
                         // Reply layout: byte 5 is the reader status (0xE0 means timeout / no card,
                         // 0x01 means success). For an APDU, bytes 6 and 7 hold the card's status
                         // word.
-                        ch_Recieve = g_objSDK.RxData;
+                        byResponse = g_objSDK.RxData;
                         txtControl = m_objISO7816_Special_TaiwanHealthIC.txtResponse;
                         txtControl.Text = "";
 
                         //無讀到卡
-                        if (ch_Recieve.Length <= 0)
+                        if (byResponse.Length <= 0)
                         {
                             txtControl.Text = "";
                             return;
                         }
 
                         //Reader回應Time out 沒偵測到卡
-                        if (ch_Recieve[5] == 0xE0)
+                        if (byResponse[5] == 0xE0)
                         {
                             txtControl.Text = "No Response";
                             return;
                         }
 
                         //回傳代碼有錯誤
-                        if (ch_Recieve[5] != 0x01)
+                        if (byResponse[5] != 0x01)
                         {
-                            txtControl.Text = "Response Error:" + ch_Recieve[5].ToString("X2");
-                            txtControl.Text += Environment.NewLine + GetReaderErrorName(ch_Recieve[5]);
+                            txtControl.Text = "Response Error:" + byResponse[5].ToString("X2");
+                            txtControl.Text += Environment.NewLine + GetReaderErrorName(byResponse[5]);
                             return;
                         }
 
@@ -391,35 +391,35 @@ namespace MP_SDK_Demo
                         if (g_objSDK.RxData == null)
                             return;
 
-                        ch_Recieve = g_objSDK.RxData;
+                        byResponse = g_objSDK.RxData;
                         txtControl = m_objISO7816_Special_TaiwanHealthIC.txtResponse;
                         txtControl.Text = "";
 
                         //無讀到卡
-                        if (ch_Recieve.Length <= 0)
+                        if (byResponse.Length <= 0)
                         {
                             txtControl.Text = "";
                             return;
                         }
 
                         //Reader回應Time out 沒偵測到卡
-                        if (ch_Recieve[5] == 0xE0)
+                        if (byResponse[5] == 0xE0)
                         {
                             txtControl.Text = "No Response";
                             return;
                         }
 
                         //回傳代碼有錯誤
-                        if (ch_Recieve[5] != 0x01)
+                        if (byResponse[5] != 0x01)
                         {
-                            txtControl.Text = "Response Error:" + ch_Recieve[5].ToString("X2");
-                            txtControl.Text += Environment.NewLine + GetReaderErrorName(ch_Recieve[5]);
+                            txtControl.Text = "Response Error:" + byResponse[5].ToString("X2");
+                            txtControl.Text += Environment.NewLine + GetReaderErrorName(byResponse[5]);
                             return;
                         }
 
                         //第三張遞HealthIC_ResetCounter APDU
 
-                        if ((ch_Recieve[5] == 0x01) && (ch_Recieve[6] == 0x90) && (ch_Recieve[7] == 0x00))
+                        if ((byResponse[5] == 0x01) && (byResponse[6] == 0x90) && (byResponse[7] == 0x00))
                         {
                             // Sent only when the reader reports success and the card returns
                             // status word 90 00, the ISO 7816 code for normal completion. Any
@@ -459,7 +459,7 @@ namespace MP_SDK_Demo
             { }
         }
 
-        private void btnISOFelica_Command_Click(object sender, EventArgs e)
+        private void btnFelica_Command_Click(object sender, EventArgs e)
         {
             m_bSettingProtocol = false;
             trvFelica.Focus();
@@ -572,10 +572,10 @@ namespace MP_SDK_Demo
         /// </summary>
         private void mnu_Port_Config_Click(object sender, EventArgs e)
         {
-            frmPortConfig occnfg = new frmPortConfig();
-            occnfg.g_i32Baudrate = spMain.BaudRate;
-            occnfg.ShowDialog();
-            spMain.BaudRate = occnfg.g_i32Baudrate;
+            frmPortConfig objPortConfig = new frmPortConfig();
+            objPortConfig.g_i32Baudrate = spMain.BaudRate;
+            objPortConfig.ShowDialog();
+            spMain.BaudRate = objPortConfig.g_i32Baudrate;
 
         }
 
@@ -641,7 +641,7 @@ namespace MP_SDK_Demo
             // The speed is saved before the update dialog runs, because that dialog may change the
             // port's speed.
             int iBaud;
-            iBaud = (int)spMain.BaudRate;
+            iBaud = spMain.BaudRate;
             
             frmUpdateFW.ShowDialog();
             frmUpdateFW.Dispose();

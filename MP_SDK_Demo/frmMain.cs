@@ -45,13 +45,13 @@ namespace MP_SDK_Demo
         private Button btnISO15693_SetProtocol;
         private Panel pnlPicoTag;
         private GroupBox groupBox4;
-        private Button btnISOPicoTag_Command;
+        private Button btnPicoTag_Command;
         private Button btnPicoTag_SetProtocol;
         private RadioButton rdoISO14443B;
         private RadioButton rdoISO15693;
         private Panel pnlFelica;
         private GroupBox groupBox5;
-        private Button btnISOFelica_Command;
+        private Button btnFelica_Command;
         private Button btnFelica_SetProtocol;
         private TreeView trvISO14443A;
         private TreeView trvISO14443B;
