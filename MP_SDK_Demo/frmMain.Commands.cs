@@ -191,9 +191,6 @@ namespace MP_SDK_Demo
                                                                 m_objDesfire_CreateLinearRecordFile.GetChangeAccess(),
                                                                 m_objDesfire_CreateLinearRecordFile.GetRecords(),
                                                                 m_objDesfire_CreateLinearRecordFile.GetMaxRecords());
-                        // The result handler's name is spelled differently from the case label.
-                        // This case still pairs the linear record file command with its own
-                        // handler.
                         m_vResult_Desfire_CreateLinearRecordFile();
                         break;
                     case "DS_APP_CreateCyclicRecordFile":
